@@ -228,6 +228,8 @@ namespace ElviLio
                 BeDB.LogWrite("-- End --", BeDB.iLogWrite);
                 //　共有するリストバージョン
                 ElviLio.Properties.Settings.Default.URL = DateTime.Now.ToString("yyyyMMdd") + Label_UseDB.Text;
+                //　使用中のデータベース（既定値のままでも保存されるよう代入する）
+                ElviLio.Properties.Settings.Default.UseDBname = BeDB.sUseDB;
                 //　終了時のログ書込設定パラメータの保存
                 ElviLio.Properties.Settings.Default.UseLog = BeDB.iLogWrite;
                 ElviLio.Properties.Settings.Default.Save();

@@ -90,6 +90,9 @@ namespace RenreTix
                 catch( PingException ex ) {
                     str = ex.Message;
                 }
+                catch( SocketException ex ) {
+                    str = ex.Message;
+                }
                 ping.Dispose();
             }
             return str;
@@ -187,6 +190,9 @@ namespace RenreTix
             }
             catch( SocketException ex ) {
                 str = ex.Message;
+            }
+            catch( AggregateException ex ) {
+                str = ex.InnerException.Message;
             }
             return str;
         }
@@ -393,7 +399,7 @@ namespace RenreTix
                     {
                         string sLog = "";
                         sRes = TCP_Client(ref sLog);
-                        sRes = Encoding.Default.GetString(bReceive);
+                        sRes = Encoding.Default.GetString(bReceive ?? new byte[0]);
                     }
                     break;
                 }

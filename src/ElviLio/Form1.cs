@@ -423,10 +423,9 @@ namespace ElviLio
                 {
                     //借方
                     SplitCell(DataGridView.Rows[RowCount].Cells[2].Value.ToString(), out sJoinParts, out sDownParts);
-                    // The check is a substring search over the joined string, so a name already
-                    // contained in the list is not appended again. The dictionary step later
-                    // removes exact duplicates.
-                    if (sDebit1.IndexOf(sJoinParts) == -1)
+                    // A name is appended only when the joined list does not hold it as a whole
+                    // item, so a name contained in another name is still listed.
+                    if (("," + sDebit1 + ",").IndexOf("," + sJoinParts + ",") == -1)
                     {
                         if (sDebit1 != "")
                         {
@@ -434,7 +433,7 @@ namespace ElviLio
                         }
                         sDebit1 = sDebit1 + sJoinParts;
                     }
-                    if (sDebit2.IndexOf(sDownParts) == -1)
+                    if (("," + sDebit2 + ",").IndexOf("," + sDownParts + ",") == -1)
                     {
                         if (sDebit2 != "")
                         {
@@ -445,7 +444,7 @@ namespace ElviLio
 
                     //貸方
                     SplitCell(DataGridView.Rows[RowCount].Cells[4].Value.ToString(), out sJoinParts, out sDownParts);
-                    if (sCredit1.IndexOf(sJoinParts) == -1)
+                    if (("," + sCredit1 + ",").IndexOf("," + sJoinParts + ",") == -1)
                     {
                         if (sCredit1 != "")
                         {
@@ -453,7 +452,7 @@ namespace ElviLio
                         }
                         sCredit1 = sCredit1 + sJoinParts;
                     }
-                    if (sCredit2.IndexOf(sDownParts) == -1)
+                    if (("," + sCredit2 + ",").IndexOf("," + sDownParts + ",") == -1)
                     {
                         if (sCredit2 != "")
                         {
@@ -531,8 +530,8 @@ namespace ElviLio
         //--------------------------------
         private void SearchDefault()
         {
-            DateTimePicker1.Value = DateTime.Now;
-            DateTimePicker2.Value = DateTime.Now;
+            DateTimePicker1.Value = DateTime.Now.Date;
+            DateTimePicker2.Value = DateTime.Now.Date;
             TextBox_Amount1.Text = "";
             TextBox_Amount2.Text = "";
             ComboBox_Credit1.Text = "";
@@ -549,10 +548,10 @@ namespace ElviLio
 
                 if (DataGridView.RowCount > 0)
                 {
-                    // In-memory mode takes the first and last grid rows as the minimum and
-                    // maximum, which holds only while the grid is in date order.
-                    DateTime dMin = DateTime.Parse(DataGridView.Rows[0].Cells[0].Value.ToString());
-                    DateTime dMax = DateTime.Parse(DataGridView.Rows[DataGridView.RowCount - 1].Cells[0].Value.ToString());
+                    // In-memory mode takes the earliest and latest dates of all grid rows, whatever
+                    // their order.
+                    DateTime dMin = DataGridView.Rows.Cast<DataGridViewRow>().Min(r => DateTime.Parse(r.Cells[0].Value.ToString()));
+                    DateTime dMax = DataGridView.Rows.Cast<DataGridViewRow>().Max(r => DateTime.Parse(r.Cells[0].Value.ToString()));
                     // The month end is found as the day before the first of the next month. For a
                     // maximum of 2018/02/15, dNext is 2018/03/01, the day before is 28, and the
                     // range end is 2018/02/28.
@@ -737,12 +736,12 @@ namespace ElviLio
             //金額
             if (Month >= 0 || Note1 > 0)
             {
-                // When both amounts are given, the range is lower-exclusive and upper-inclusive:
-                // 100 and 500 match 101 to 500. When only the first amount is given, it must be
+                // When both amounts are given, both ends of the range are inclusive: 100 and 500
+                // match 100 to 500. When only the first amount is given, it must be
                 // matched exactly. In other cases no amount condition is added.
                 if (Month >= 0 && Note1 > 0)
                 {
-                    sWhere = sWhere + " and Amount>" + Month + " and Amount<=" + Note1;
+                    sWhere = sWhere + " and Amount>=" + Month + " and Amount<=" + Note1;
                 }
                 else if (Month > 0 && Note1 == 0)
                 {
@@ -1050,7 +1049,7 @@ namespace ElviLio
             {
                 Word = Num;
                 Subword = Subnum;
-                if (ComboBox_Debit1.FindString(Word) < 0)
+                if (ComboBox_Debit1.FindStringExact(Word) < 0)
                 {
                     BalPlus = -1;
                 }
@@ -1233,7 +1232,7 @@ namespace ElviLio
             {
                 Word = Num;
                 Subword = Subnum;
-                if (ComboBox_Debit1.FindString(Word) < 0)
+                if (ComboBox_Debit1.FindStringExact(Word) < 0)
                 {
                     BalPlus = -1;
                 }
@@ -2032,9 +2031,9 @@ namespace ElviLio
                     //最初のループ前にトランザクション開始
                     BeDB.DBopen(ref sErr);
                     BeDB.DBtransaction(ref sErr);
-                    // Length - 1 skips the piece after the last newline, which is empty for a file
-                    // that ends in a newline. A last line without a newline is not imported.
-                    for (int h = 0; h < Record.Length - 1; h++)
+                    // The piece after the last newline is empty for a file that ends in a newline,
+                    // and is skipped by the field count; a last line without a newline is imported.
+                    for (int h = 0; h < Record.Length; h++)
                     {
                         if (h % 10 == 0)
                         {
@@ -2182,7 +2181,7 @@ namespace ElviLio
                 string Credit1;
                 string Credit2;
 
-                for (int h = 0; h < Record.Length - 1; h++)
+                for (int h = 0; h < Record.Length; h++)
                 {
                     if (h % 10 == 0)
                     {

@@ -417,7 +417,7 @@ namespace RenreTix
                     svCom.ExecuteNonQuery();
                     svCon.Close();
                 }
-                else { sError = "Error(DataGetArray) UseDB None"; }
+                else { sError = "Error(DataPut) UseDB None"; }
             }
 
             catch (Exception err)

@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # The README's start command: builds ElviLio and starts it under Mono from its build output
-# folder (print.htm and log/ land beside the exe), on an Xvfb display when there is none.
+# folder (print.htm and log/ land beside the exe), on an Xvfb display when there is none, with
+# the stand-ins of stubs/ on PATH.
 set -e
 cd "$(dirname "$0")"
 dotnet build src/ElviLio/ElviLio.csproj -nologo -v q
@@ -9,5 +10,6 @@ if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:98
   sleep 1
 fi
+export PATH="$PWD/stubs:$PATH"
 cd src/ElviLio/bin/Debug/net48
 LANG=C.UTF-8 MONO_IOMAP=all exec mono ElviLio.exe

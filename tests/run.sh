@@ -3,7 +3,7 @@
 # tests need (Xvfb when there is no display) and stopping it afterwards.
 set -u
 cd "$(dirname "$0")/.."
-export LANG=C.UTF-8 MONO_IOMAP=all
+export LANG=C.UTF-8 MONO_IOMAP=all PATH="$PWD/stubs:$PATH"
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null; wait 2>/dev/null; rm -rf "${work:-}"' EXIT
 if [ -z "${DISPLAY:-}" ]; then

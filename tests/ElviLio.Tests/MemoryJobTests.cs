@@ -322,8 +322,12 @@ namespace ElviLio.Tests
 
             f = Loaded();
             File.Delete("print.htm");
+            string record = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("IEXPLORE_RECORD", record);
             Driver.Press(f, "Print_ToolStripMenuItem_Click");
             string html = File.ReadAllText("print.htm");
+            for (int i = 0; i < 50 && new FileInfo(record).Length == 0; i++) { System.Threading.Thread.Sleep(100); }
+            Assert.Equal(Path.GetDirectoryName(typeof(Form1).Assembly.Location) + "print.htm", File.ReadAllText(record).Trim());
             Assert.Contains(">振替伝票入力</div>", html);
             Assert.Contains("<td class=\"TD-11\">1,000</td><td class=\"TD-12\">現金</td><td class=\"TD-13\">売上<br>店頭</td>", html);
             Assert.Contains("<tr><td class=\"TD-10\"></td><td class=\"TD-11\">300</td>", html);

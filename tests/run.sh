@@ -22,4 +22,6 @@ mariadb --socket="$work/sock" -uroot -e "
   CREATE USER IF NOT EXISTS 'elvilio'@'localhost' IDENTIFIED BY 'elvilio';
   CREATE USER IF NOT EXISTS 'elvilio'@'127.0.0.1' IDENTIFIED BY 'elvilio';
   GRANT ALL ON *.* TO 'elvilio'@'localhost'; GRANT ALL ON *.* TO 'elvilio'@'127.0.0.1';"
+# The SQL Server stand-in (stubs/tds_server.py) on 127.0.0.1:1433, its databases in a temp folder.
+python3 stubs/tds_server.py "$work/tds" >"$work/tds.log" 2>&1 & pids+=($!)
 timeout 1500 dotnet test tests/ElviLio.Tests "$@"

@@ -212,7 +212,8 @@ namespace ElviLio.Tests
             Driver.SetText(f, "TextBox_Amount01", "550");
             Driver.SetText(f, "ComboBox_Credit02", "小口");
             Driver.Press(f, "Button_Write01_MouseDown");
-            Assert.Equal("550|小口", Scalar("select concat(Amount, '|', Credit2) from " + Table + " where AutoID=3"));
+            Assert.Equal("550", Scalar("select Amount from " + Table + " where AutoID=3"));
+            Assert.Equal("小口", Scalar("select Credit2 from " + Table + " where AutoID=3"));
             Assert.Equal(DateTime.Now.Date, DateTime.Parse(Scalar("select UpdateTime from " + Table + " where AutoID=3")).Date);
             Assert.Equal("2018/03/05|550|普通預金\r\nA銀行|入金|現金\r\n小口", Driver.Rows(f)[2]);
         }
@@ -227,7 +228,7 @@ namespace ElviLio.Tests
             Assert.Equal("3", Scalar("select count(*) from " + Table));
             Assert.Equal("0", Scalar("select count(*) from " + Table + " where AutoID=3"));
             string log = File.ReadAllText(Path.Combine("log", "log_" + DateTime.Now.ToString("yyyyMMdd") + ".txt"));
-            string line = log.Split('\n').Last(l => l.Contains("Command=select *  from " + (Kind == "MySQL" ? "" : "[dbo].[") + Table));
+            string line = log.Split('\n').Last(l => l.Contains("Command=select *  from " + Table));
             Assert.Contains("2018/03/05;500;普通預金;A銀行;入金", line);
         }
 

@@ -102,7 +102,7 @@ namespace ElviLio.Tests
                     Shown.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
                     string answer = Answers.Count > 0 ? Answers.Dequeue() : null;
                     Button b = f.Controls.OfType<Button>().FirstOrDefault(x => answer == null ? (x.Text == "OK" || x.Text == "Yes") : x.Text == answer);
-                    b.PerformClick();
+                    (b ?? f.Controls.OfType<Button>().First()).PerformClick();
                     return;
                 }
             }

@@ -168,19 +168,26 @@ namespace ElviLio.Tests
         }
 
         [Fact]
-        public void OpeningACsvPostsTheVersionReport()
+        public void TheFirstStartOfADayAndOpeningACsvPostTheVersionReport()
         {
             var listener = Listen(80);
-            var served = Serve(listener, "HTTP/1.1 200 OK\r\nContent-Length: 2\r\n\r\nOK");
+            const string ok = "HTTP/1.1 200 OK\r\nContent-Length: 2\r\n\r\nOK";
+            const string report = "s0=ElviLio&s1=Ver 1.01&s9=\\w+&sn=Ver 1.01_2018/03/20_[0-9.]+_\\w+_DB=未使用_{0}&s10=0\r\n$";
             using (var ui = new Driver())
             {
+                Driver.Settings["URL"] = "";
+                var served = Serve(listener, ok);
                 var f = ui.Start();
+                Assert.True(served.Wait(5000));
+                Assert.StartsWith("POST /appver.php HTTP/1.1\r\n", served.Result);
+                Assert.Matches(string.Format(report, "0 / 0"), served.Result);
+
+                served = Serve(listener, ok);
                 ui.Pick(f, "openFileDialog1", Driver.Csv(Driver.Header, "2018/03/01,1000,\"現金\",\"\",\"\",\"\",\"売上高\",\"\""));
                 Driver.Press(f, "FileOpen_ToolStripMenuItem_Click");
+                Assert.True(served.Wait(5000));
+                Assert.Matches(string.Format(report, "1 / 1"), served.Result);
             }
-            Assert.True(served.Wait(5000));
-            Assert.StartsWith("POST /appver.php HTTP/1.1\r\n", served.Result);
-            Assert.Matches("s0=ElviLio&s1=Ver 1.01&s9=\\w+&sn=Ver 1.01_2018/03/20_[0-9.]+_\\w+_DB=未使用_1 / 1&s10=0\r\n$", served.Result);
             listener.Stop();
         }
     }

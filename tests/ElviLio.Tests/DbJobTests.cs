@@ -28,15 +28,6 @@ namespace ElviLio.Tests
 
         string Scalar(string sql) { return Scalar(Db, sql); }
 
-        static readonly string[] Journal =
-        {
-            Driver.Header,
-            "2018/03/01,1000,\"現金\",\"\",\"売上\",\"店頭\",\"売上高\",\"\"",
-            "2018/03/01,300,\"消耗品費\",\"\",\"文具\",\"\",\"現金\",\"\"",
-            "2018/03/05,500,\"普通預金\",\"A銀行\",\"入金\",\"\",\"現金\",\"\"",
-            "2018/04/02,200,\"消耗品費\",\"\",\"紙\",\"\",\"普通預金\",\"A銀行\"",
-        };
-
         Form2 Dialog(string database)
         {
             var f2 = ui.Show(new Form2 { Tag = Kind });
@@ -67,7 +58,7 @@ namespace ElviLio.Tests
 
         Form1 Searched()
         {
-            var f = Configured(Journal);
+            var f = Configured(Driver.Journal);
             Driver.Press(f, "Button_Search_MouseDown");
             return f;
         }
@@ -101,7 +92,7 @@ namespace ElviLio.Tests
         [Fact]
         public void ImportFillsTheTableAndSearchListsIt()
         {
-            var f = Configured(Journal);
+            var f = Configured(Driver.Journal);
             Assert.EndsWith("を読込しました。", ui.Last);
             Assert.Equal("DB=" + Kind, Driver.Text(f, "Label_UseDB"));
             Assert.Equal("0(ﾘｽﾄ) / 4(全)", Driver.Text(f, "Label_Count"));
@@ -127,7 +118,7 @@ namespace ElviLio.Tests
         {
             var f = Configured();
             string path = Driver.Csv();
-            File.WriteAllText(path, string.Join("\r\n", Journal));
+            File.WriteAllText(path, string.Join("\r\n", Driver.Journal));
             ui.Pick(f, "openFileDialog1", path);
             Driver.Press(f, "FileOpen_ToolStripMenuItem_Click");
             Assert.Equal("4", Scalar("select count(*) from " + Table));

@@ -147,6 +147,16 @@ namespace ElviLio.Tests
 
         public const string Header = "\"日付\",\"金額\",\"借方科目\",\"借方補助\",\"摘要１\",\"摘要２\",\"貸方科目\",\"貸方補助\"";
 
+        /// <summary>A journal of four entries, two of them on one date, as the job tests open it.</summary>
+        public static readonly string[] Journal =
+        {
+            Header,
+            "2018/03/01,1000,\"現金\",\"\",\"売上\",\"店頭\",\"売上高\",\"\"",
+            "2018/03/01,300,\"消耗品費\",\"\",\"文具\",\"\",\"現金\",\"\"",
+            "2018/03/05,500,\"普通預金\",\"A銀行\",\"入金\",\"\",\"現金\",\"\"",
+            "2018/04/02,200,\"消耗品費\",\"\",\"紙\",\"\",\"普通預金\",\"A銀行\"",
+        };
+
         public void Dispose()
         {
             foreach (var f in forms)

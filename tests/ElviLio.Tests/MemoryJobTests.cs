@@ -12,19 +12,10 @@ namespace ElviLio.Tests
         readonly Driver ui = new Driver();
         public void Dispose() { ui.Dispose(); }
 
-        static readonly string[] Journal =
-        {
-            Driver.Header,
-            "2018/03/01,1000,\"現金\",\"\",\"売上\",\"店頭\",\"売上高\",\"\"",
-            "2018/03/01,300,\"消耗品費\",\"\",\"文具\",\"\",\"現金\",\"\"",
-            "2018/03/05,500,\"普通預金\",\"A銀行\",\"入金\",\"\",\"現金\",\"\"",
-            "2018/04/02,200,\"消耗品費\",\"\",\"紙\",\"\",\"普通預金\",\"A銀行\"",
-        };
-
         Form1 Loaded()
         {
             var f = ui.Start();
-            ui.Pick(f, "openFileDialog1", Driver.Csv(Journal));
+            ui.Pick(f, "openFileDialog1", Driver.Csv(Driver.Journal));
             Driver.Press(f, "FileOpen_ToolStripMenuItem_Click");
             return f;
         }

@@ -40,12 +40,15 @@ namespace ElviLio.Tests
             get { return (ApplicationSettingsBase)typeof(Form1).Assembly.GetType("ElviLio.Properties.Settings").GetProperty("Default").GetValue(null); }
         }
 
-        /// <summary>Saves the DB settings as Form2 or the DB menu would, then starts Form1.</summary>
+        /// <summary>Saves the DB settings as Form2 or the DB menu would (unless useDb is null), then starts Form1.</summary>
         public Form1 Start(string useDb = "未使用", string connection = "", string table = "")
         {
-            Settings["UseDBname"] = useDb;
-            Settings["ConnectionString"] = connection;
-            Settings["Table"] = table;
+            if (useDb != null)
+            {
+                Settings["UseDBname"] = useDb;
+                Settings["ConnectionString"] = connection;
+                Settings["Table"] = table;
+            }
             var form = new Form1();
             forms.Add(form);
             form.Show();

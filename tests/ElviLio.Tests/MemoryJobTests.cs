@@ -38,6 +38,26 @@ namespace ElviLio.Tests
         }
 
         [Fact]
+        public void ClosingWithYesKeepsTheDbChoiceForTheNextStart()
+        {
+            // A first start: the test host's saved settings are removed, so UseDBname holds its default.
+            foreach (var old in Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories).Where(p => p.Contains("ElviLio.Tests")))
+            {
+                File.Delete(old);
+            }
+            Driver.Settings.Reload();
+            var f = ui.Start(null);
+            Assert.Equal("DB=未使用", Driver.Text(f, "Label_UseDB"));
+            ui.Answers.Enqueue("No");
+            f.Close();
+            Assert.False(f.IsDisposed);
+            ui.Answers.Enqueue("Yes");
+            f.Close();
+            Driver.Settings.Reload();
+            Assert.Equal("未使用", Driver.Settings["UseDBname"]);
+        }
+
+        [Fact]
         public void OpenCsvLoadsEntriesAccountsAndDateRange()
         {
             var f = Loaded();

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
 using System.Reflection;
+using System.Text.RegularExpressions;
 
 namespace ElviLio
 {
@@ -1045,7 +1046,7 @@ namespace ElviLio
             }
 
             //貸のみ選択はマイナス計算
-            if (Word == "")
+            if (Word == "" && Subword == "")
             {
                 Word = Num;
                 Subword = Subnum;
@@ -1228,7 +1229,7 @@ namespace ElviLio
             }
 
             //貸のみ選択はマイナス計算
-            if (Word == "")
+            if (Word == "" && Subword == "")
             {
                 Word = Num;
                 Subword = Subnum;
@@ -1265,15 +1266,16 @@ namespace ElviLio
                 }
 
                 // iVal: 1 means the debit side matches, 2 means the credit side matches, 0 means
-                // no match. The credit side is checked only when the debit side did not match, so
-                // a row with the account on both sides is posted as a debit.
+                // no match and -1 a date outside the range. The credit side is checked only when
+                // the debit side did not match, so a row with the account on both sides is posted
+                // as a debit.
                 iVal = 1;
 
                 //日付
                 TargetDate = DateTime.Parse(DataGridView1.Rows[RowCount].Cells[0].Value.ToString());
                 if (TargetDate < Day1 || Day2 < TargetDate)
                 {
-                    iVal = 0;
+                    iVal = -1;
                 }
                 //借方
                 if (iVal == 1)
@@ -1528,12 +1530,13 @@ namespace ElviLio
                     else
                     {
                         MessageBox.Show("接続エラー" + sPing, "削除を実行", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
                     }
 
                 }
 
-                // The grid row is removed once the DB step has not returned an error; in in-memory
-                // mode it is the only step.
+                // The grid row is removed only once the DB step has succeeded; in in-memory mode
+                // it is the only step.
                 DataGridView.Rows.RemoveAt(iRowNo);
 
                 EntryDefault();
@@ -1558,6 +1561,7 @@ namespace ElviLio
             if (BeDB.sUseDB != "未使用")
             {
                 string sErr = "";
+                bool bChanged = false;
                 //データベース接続
                 BeDB.sUpdateWord =
                  "update " + sTable + " set `AutoID`=0 where `AutoID`="
@@ -1589,6 +1593,7 @@ namespace ElviLio
                         else
                         {
                             BeDB.DBcommit(ref sErr);
+                            bChanged = (sErr == "");
                         }
                         BeDB.DBclose(ref sErr);
                     }
@@ -1596,6 +1601,11 @@ namespace ElviLio
                 else
                 {
                     MessageBox.Show("接続エラー" + sPing, "入替を実行", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+                //DBの入替ができなかった時はリストもそのまま
+                if (!bChanged)
+                {
+                    return;
                 }
             }
 
@@ -2044,10 +2054,9 @@ namespace ElviLio
                         //出力行の中味が同じは判定しない
                         if (sTitle != Record[h].Replace("\"", "_") && sTitle.Replace("_", "") != Record[h])
                         {
-                            //引用符を削除
-                            Record[h] = Record[h].Replace("\"", "");
-                            char[] Sheet = { ',' };
-                            string[] sBuff = Record[h].Split(Sheet);
+                            //引用符の外のカンマで分割してから引用符を削除
+                            string[] sBuff = Regex.Split(Record[h], ",(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)");
+                            for (int f = 0; f < sBuff.Length; f++) { sBuff[f] = sBuff[f].Replace("\"", ""); }
                             if (sBuff.Length == 8)
                             {
                                 Day = sBuff[0];
@@ -2101,6 +2110,11 @@ namespace ElviLio
                     BeDB.DBclose(ref sErr);
 
                 }
+                else
+                {
+                    MessageBox.Show("接続エラー" + sPing, "読込を実行", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    sErr = sPing;
+                }
 
                 //借方の科目とかリストは自動で作成されるので修正は不要
                 ComboBoxList();
@@ -2125,13 +2139,18 @@ namespace ElviLio
                 }
 
             }
-            catch
+            catch (Exception err)
             {
                 //エラー発生時ﾌｧｲﾙ指定してなかったら画面削除
                 menuStrip1.Enabled = true;
                 GroupBox_Search.Enabled = true;
                 GroupBox_Enter.Enabled = true;
                 Label_Memo.Visible = false;
+                //ﾌｧｲﾙ指定して読めなかった時は知らせる
+                if (openFileDialog1.FileName != "")
+                {
+                    MessageBox.Show("ファイル名：" + "\r\n" + openFileDialog1.FileName + "\r\n" + "の読込に失敗しました。" + "\r\n" + err.Message);
+                }
             }
         }
         //--------------------------------
@@ -2191,10 +2210,9 @@ namespace ElviLio
                     //出力行の中味が同じは判定しない
                     if (sTitle != Record[h].Replace("\"", "_") && sTitle.Replace("_", "") != Record[h])
                     {
-                        //引用符を削除
-                        Record[h] = Record[h].Replace("\"", "");
-                        char[] Sheet = { ',' };
-                        string[] sBuff = Record[h].Split(Sheet);
+                        //引用符の外のカンマで分割してから引用符を削除
+                        string[] sBuff = Regex.Split(Record[h], ",(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)");
+                        for (int f = 0; f < sBuff.Length; f++) { sBuff[f] = sBuff[f].Replace("\"", ""); }
                         //項目数のチェック
                         if (sBuff.Length == 8)
                         {
@@ -2237,13 +2255,18 @@ namespace ElviLio
                 Label_Memo.Visible = false;
                 MessageBox.Show("ファイル名：" + "\r\n" + openFileDialog1.FileName + "\r\n" + "を読込しました。");
             }
-            catch
+            catch (Exception err)
             {
                 //エラー発生時
                 menuStrip1.Enabled = true;
                 GroupBox_Search.Enabled = true;
                 GroupBox_Enter.Enabled = true;
                 Label_Memo.Visible = false;
+                //ﾌｧｲﾙ指定して読めなかった時は知らせる
+                if (openFileDialog1.FileName != "")
+                {
+                    MessageBox.Show("ファイル名：" + "\r\n" + openFileDialog1.FileName + "\r\n" + "の読込に失敗しました。" + "\r\n" + err.Message);
+                }
             }
         }
         //--------------------------------
@@ -2365,9 +2388,13 @@ namespace ElviLio
                 sw.Close();
                 MessageBox.Show("ファイル名：" + "\r\n" + saveFileDialog1.FileName + "\r\n" + "表示されているリストのデータを保存しました。");
             }
-            catch
+            catch (Exception err)
             {
-
+                //ﾌｧｲﾙ指定して書けなかった時は知らせる
+                if (saveFileDialog1.FileName != "")
+                {
+                    MessageBox.Show("ファイル名：" + "\r\n" + saveFileDialog1.FileName + "\r\n" + "の保存に失敗しました。" + "\r\n" + err.Message);
+                }
             }
         }
         //--------------------------------
@@ -2633,9 +2660,9 @@ namespace ElviLio
             {
                 int iCountPrint = -1;
 
-                // print.htm is written to the current directory and then opened from sAppPath, so
-                // the two must be the same folder.
-                StreamWriter sw = new StreamWriter(path, false, Encoding.Default);
+                // print.htm is written to sAppPath, the folder it is opened from, whatever the
+                // current directory is after a file dialog.
+                StreamWriter sw = new StreamWriter(Path.Combine(sAppPath, path), false, Encoding.Default);
                 if (DataGridView1.Visible == true)
                 {
 
@@ -2792,9 +2819,9 @@ namespace ElviLio
                 }
                 Process.Start("IExplore.exe",sAppPath + "\\" + path);
             }
-            catch
+            catch (Exception err)
             {
-
+                MessageBox.Show("印刷に失敗しました" + "\r\n" + err.Message);
             }
         }
         //--------------------------------

@@ -239,6 +239,31 @@ namespace ElviLio.Tests
         }
 
         [Fact]
+        public void DeleteAndMoveLeaveTheListWhenTheServerFails()
+        {
+            var f = Searched();
+            var before = Driver.Rows(f);
+            var db = Driver.Get<RenreTix.IsDB>(f, "BeDB");
+            string connection = db.sConnectionString;
+            // An address the connection check cannot reach (Mono's ping refuses IPv6).
+            db.sConnectionString = connection.Replace("server=" + Server, "server=0:0:0:0:0:0:0:1");
+            Driver.DoubleClick(f, 1, 0);
+            Driver.Press(f, "Button_Up01_MouseDown");
+            Assert.StartsWith("接続エラー", ui.Last);
+            Assert.Equal(before, Driver.Rows(f));
+            Driver.Press(f, "Button_Delete01_MouseDown");
+            Assert.StartsWith("接続エラー", ui.Last);
+            Assert.Equal(before, Driver.Rows(f));
+            Assert.Equal("4", Scalar("select count(*) from " + Table));
+
+            db.sConnectionString = connection;
+            Scalar("drop table " + Table);
+            Driver.Press(f, "Button_Up01_MouseDown");
+            Assert.StartsWith("入替に失敗しました", ui.Last);
+            Assert.Equal(before, Driver.Rows(f));
+        }
+
+        [Fact]
         public void AccountUpdateAndReturnToMemoryMode()
         {
             var f = Searched();

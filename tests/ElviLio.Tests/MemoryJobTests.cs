@@ -217,6 +217,12 @@ namespace ElviLio.Tests
             Assert.Equal("勘定科目：現金\r\n補助科目：", Driver.Text(f, "Label_ViewLedger"));
             Assert.Equal("6(ﾘｽﾄ) / 4(全)", Driver.Text(f, "Label_Count"));
 
+            // 2018/03/05 credits 現金 but lies after the range.
+            Driver.Get<DateTimePicker>(f, "DateTimePicker2").Value = new DateTime(2018, 3, 4);
+            Driver.Press(f, "Button_Search_MouseDown");
+            Assert.Equal("||累計|1000|300|", Driver.Rows(f, "DataGridView2")[3]);
+            Assert.Equal("||繰越|||2700", Driver.Rows(f, "DataGridView2").Last());
+
             Driver.Press(f, "Enter_ToolStripMenuItem_Click");
             Assert.True(Driver.Get<DataGridView>(f, "DataGridView1").Visible);
             Assert.Equal("4(ﾘｽﾄ) / 4(全)", Driver.Text(f, "Label_Count"));
@@ -307,6 +313,26 @@ namespace ElviLio.Tests
                 "2018/03/01,300,\"消耗品費\",\"\",\"文具\",\"\",\"現金\",\"\"",
                 "2018/04/02,200,\"消耗品費\",\"\",\"紙\",\"\",\"普通預金\",\"A銀行\"",
             }, File.ReadAllLines(path));
+
+            ui.Pick(f, "saveFileDialog1", Path.Combine(path, "journal.csv"));
+            Driver.Press(f, "FileSave_ToolStripMenuItem_Click");
+            Assert.Contains("の保存に失敗しました。", ui.Last);
+        }
+
+        [Fact]
+        public void AnEntryWithCommasIsSavedAndOpenedAgain()
+        {
+            var f = Loaded();
+            Entry(f, new DateTime(2018, 3, 3), "700", "旅費,交通費", "電車,バス", "現金");
+            Driver.Press(f, "Button_Write02_MouseDown");
+            string path = Driver.Csv();
+            ui.Pick(f, "saveFileDialog1", path);
+            Driver.Press(f, "FileSave_ToolStripMenuItem_Click");
+            Driver.Press(f, "ListDelete_ToolStripMenuItem_Click");
+            ui.Pick(f, "openFileDialog1", path);
+            Driver.Press(f, "FileOpen_ToolStripMenuItem_Click");
+            Assert.Equal("2018/03/03|700|旅費,交通費|電車,バス|現金", Driver.Rows(f)[2]);
+            Assert.Equal("5(ﾘｽﾄ) / 5(全)", Driver.Text(f, "Label_Count"));
         }
 
         [Fact]
@@ -332,13 +358,19 @@ namespace ElviLio.Tests
             Assert.Equal("印刷するデータがありません", ui.Last);
 
             f = Loaded();
-            File.Delete("print.htm");
+            string dir = Path.GetDirectoryName(typeof(Form1).Assembly.Location);
+            string page = Path.Combine(dir, "print.htm");
+            File.Delete(page);
             string record = Path.GetTempFileName();
             Environment.SetEnvironmentVariable("IEXPLORE_RECORD", record);
-            Driver.Press(f, "Print_ToolStripMenuItem_Click");
-            string html = File.ReadAllText("print.htm");
+            // A file dialog may leave the current directory elsewhere.
+            string cwd = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            try { Driver.Press(f, "Print_ToolStripMenuItem_Click"); }
+            finally { Directory.SetCurrentDirectory(cwd); }
+            string html = File.ReadAllText(page);
             for (int i = 0; i < 50 && new FileInfo(record).Length == 0; i++) { System.Threading.Thread.Sleep(100); }
-            Assert.Equal(Path.GetDirectoryName(typeof(Form1).Assembly.Location) + "print.htm", File.ReadAllText(record).Trim());
+            Assert.Equal(dir + "print.htm", File.ReadAllText(record).Trim());
             Assert.Contains(">振替伝票入力</div>", html);
             Assert.Contains("<td class=\"TD-11\">1,000</td><td class=\"TD-12\">現金</td><td class=\"TD-13\">売上<br>店頭</td>", html);
             Assert.Contains("<tr><td class=\"TD-10\"></td><td class=\"TD-11\">300</td>", html);
@@ -347,7 +379,7 @@ namespace ElviLio.Tests
             Driver.SetText(f, "ComboBox_Debit1", "現金");
             Driver.Press(f, "Button_Search_MouseDown");
             Driver.Press(f, "Print_ToolStripMenuItem_Click");
-            html = File.ReadAllText("print.htm");
+            html = File.ReadAllText(page);
             Assert.Contains(">総勘定元帳</div>", html);
             Assert.Contains("勘定科目：現金<br>補助科目：", html);
             Assert.Contains("<td class=\"TD-12\">入金</td><td class=\"TD-13\"></td><td class=\"TD-14\">500</td><td class=\"TD-15\">200</td>", html);

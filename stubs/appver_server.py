@@ -23,8 +23,7 @@ while True:
                 if not chunk:
                     break
                 data += chunk
-            # The client counts Content-Length in Shift_JIS bytes but may send another encoding,
-            # so the body is whatever arrives until the peer pauses.
+            # The body is whatever arrives until the peer pauses.
             while True:
                 chunk = conn.recv(4096)
                 if not chunk:
@@ -34,7 +33,7 @@ while True:
             pass
         head, _, body = data.partition(b"\r\n\r\n")
         lines = head.decode("latin-1").split("\r\n")
-        fields = dict(parse_qsl(body.decode("utf-8", "replace").strip(), keep_blank_values=True))
+        fields = dict(parse_qsl(body.decode("cp932", "replace").strip(), keep_blank_values=True))
         with open(record, "a", encoding="utf-8") as out:
             out.write(json.dumps({"time": time.strftime("%Y-%m-%d %H:%M:%S"), "request": lines[0],
                                   "fields": fields}, ensure_ascii=False) + "\n")

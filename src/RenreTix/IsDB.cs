@@ -52,6 +52,8 @@ namespace RenreTix
             {
                 sWork = sConectionString.Substring(iPoint);
                 iPoint = sWork.IndexOf(";");
+                // The server entry may be the last one, with no semicolon after it.
+                if( iPoint < 0) { iPoint = sWork.Length; }
                 if( iPoint >= 14)
                 {
                     sWork = sWork.Substring(0, iPoint);             // ここまでで "server=192.168.1.27" になる
@@ -117,16 +119,21 @@ namespace RenreTix
                 try
                 {
                     // Works from the last "`.`" backwards, rewriting "`a`.`b" to "[dbo].[a].[b". A
-                    // match at index 0, or an opening backtick at index 0, is not rewritten.
+                    // match at index 0 is not rewritten, and a match with no opening backtick
+                    // before it ends the loop.
                     while (sWork.LastIndexOf("`.`") > 0)
                     {
                         int iPoint = sWork.LastIndexOf("`.`");
                         if (iPoint > 0)
                         {
                             int iPoint2 = sWork.LastIndexOf("`", iPoint - 1);
-                            if (iPoint2 > 0)
+                            if (iPoint2 >= 0)
                             {
                                 sWork = sWork.Substring(0, iPoint2) + "[dbo].[" + sWork.Substring(iPoint2 + 1, iPoint - (iPoint2 + 1)) + "].[" + sWork.Substring(iPoint + 3, sWork.Length - (iPoint + 3));
+                            }
+                            else
+                            {
+                                break;
                             }
                         }
                     }
@@ -165,10 +172,10 @@ namespace RenreTix
 
                 for (int i = 0; i < MyRead.FieldCount; i++)
                 {
-                    // A column separator is added only once sData is non-empty, so empty leading
-                    // values lose their separators. With ";" between columns and "," between rows,
-                    // rows (a,b),(c,d) give "a;b,c;d".
-                    if (i > 0 && sData.Length > 0) { sData = sData + sColumnChr; }
+                    // A column separator goes before every column but the first, even after empty
+                    // values. With ";" between columns and "," between rows, rows (a,b),(c,d) give
+                    // "a;b,c;d".
+                    if (i > 0) { sData = sData + sColumnChr; }
                     {
                         sData = sData + MyRead.GetValue(i).ToString();
                     }
@@ -216,7 +223,7 @@ namespace RenreTix
                         if (sData.Length > 0) { sData = sData + sRowChr; }
                         for (int i = 0; i < svRead.FieldCount; i++)
                         {
-                            if (i > 0 && sData.Length > 0) { sData = sData + sColumnChr; }
+                            if (i > 0) { sData = sData + sColumnChr; }
                             {
                                 sData = sData + svRead.GetValue(i).ToString();
                             }
@@ -233,6 +240,9 @@ namespace RenreTix
             {
                 sError = "Error(DataGetString) " + err.Message + "; " + sUseDB + "; SelectWord=" + sSelectWord + "; Command=" + sCommand + "; Who=" + sWho;
                 LogWrite(sError);
+                // 開いたままの接続を閉じる
+                if (sUseDB == "MySQL" && MyCon != null) { MyCon.Close(); }
+                else if (sUseDB == "SQLsv" && svCon != null) { svCon.Close(); }
             }
 
             if (iLogWrite)
@@ -317,6 +327,9 @@ namespace RenreTix
             {
                 sError = "Error(DataGetArray) " + err.Message + "; " + sUseDB + "; SelectWord=" + sSelectWord + "; Command=" + sCommand + "; Who=" + sWho;
                 LogWrite(sError);
+                // 開いたままの接続を閉じる
+                if (sUseDB == "MySQL" && MyCon != null) { MyCon.Close(); }
+                else if (sUseDB == "SQLsv" && svCon != null) { svCon.Close(); }
             }
 
 
@@ -424,6 +437,9 @@ namespace RenreTix
             {
                 sError = "Error(DataPut) " + err.Message + "; " + sUseDB + "; UpdateWord=" + sUpdateWord + "; Command=" + sCommand + "; Who=" + sWho;
                 LogWrite(sError);
+                // 開いたままの接続を閉じる
+                if (sUseDB == "MySQL" && MyCon != null) { MyCon.Close(); }
+                else if (sUseDB == "SQLsv" && svCon != null) { svCon.Close(); }
             }
 
             if (iLogWrite)

@@ -106,8 +106,9 @@ namespace RenreTix
         public string TCP_Client( ref string Log ) {
             string str = "TCP_Client Disconnect";
             Log = DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPc>未接続(Disconnect)\r\n";
+            TcpClient tcpClient = null;
             try {
-                TcpClient tcpClient = new TcpClient();
+                tcpClient = new TcpClient();
                 System.Threading.Tasks.Task task = tcpClient.ConnectAsync( sAddress, iSendPort );
                 str = "TCP_Client\r\nConnect";
                 Log = DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPc>接続(Connect)\r\n";
@@ -119,7 +120,7 @@ namespace RenreTix
                     Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPc>タイムアウト(Connect TimeOut)\r\n";
                 }
                 else {
-                    // The status string is updated before each step, so when a SocketException
+                    // The status string is updated before each step, so when an exception's message
                     // replaces it, the last step reached is what the log shows.
                     NetworkStream networkStream = tcpClient.GetStream();
                     str = "TCP_Client\r\nStream";
@@ -194,6 +195,16 @@ namespace RenreTix
             catch( AggregateException ex ) {
                 str = ex.InnerException.Message;
             }
+            catch( IOException ex ) {
+                str = ex.Message;
+            }
+            finally {
+                // A refused connect or a reset during send or receive still releases the client
+                // and its stream.
+                if( tcpClient != null ) {
+                    tcpClient.Close();
+                }
+            }
             return str;
         }
 
@@ -205,6 +216,7 @@ namespace RenreTix
         public string TCP_ServerReceive( ref string Log ) {
             string str = "TCP_Server\r\nDisconnect";
             Log = DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPs>未接続(Disconnect)\r\n";
+            TcpClient tcpClient = null;
             try {
                 Log = DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPs>接続準備(Listen)\r\n";
                 // Pending keeps AcceptTcpClient from blocking. With no queued client the method
@@ -213,7 +225,7 @@ namespace RenreTix
                     Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPs>接続要求なし(Not Listen)\r\n";
                     return str;
                 }
-                TcpClient tcpClient = listener.AcceptTcpClient();
+                tcpClient = listener.AcceptTcpClient();
                 Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPs>接続待機(Accept)\r\n";
                 NetworkStream networkStream = tcpClient.GetStream();
                 MemoryStream memoryStream = new MemoryStream();
@@ -273,6 +285,16 @@ namespace RenreTix
             }
             catch( SocketException ex ) {
                 str = ex.Message;
+            }
+            catch( IOException ex ) {
+                str = ex.Message;
+            }
+            finally {
+                // A reset during receive or reply still releases the accepted client and its
+                // stream.
+                if( tcpClient != null ) {
+                    tcpClient.Close();
+                }
             }
             return str;
         }
@@ -338,6 +360,9 @@ namespace RenreTix
             catch( NullReferenceException ex ) {
                 res = ex.Message;
             }
+            catch( SocketException ex ) {
+                res = ex.Message;
+            }
             return res;
         }
 
@@ -351,11 +376,11 @@ namespace RenreTix
         /// <param name="sMaxCount">最大在庫数</param>
         /// <param name="iSend">送信フラグ</param>
         public void HttpGet(string sName, string sVersion, string sn, string sUseDB, string sMaxCount, bool iSend) {
-            // Interfaces are tried in the order the system returns them; the first one that is up
-            // and gets a ping reply is used, and the loop then stops.
+            // Interfaces are tried in the order the system returns them; the first one that is up,
+            // is not the loopback and gets a ping reply is used, and the loop then stops.
             NetworkInterface[] aNIs = NetworkInterface.GetAllNetworkInterfaces();
             foreach (NetworkInterface nic in aNIs) {
-                if (nic.OperationalStatus != OperationalStatus.Up)
+                if (nic.OperationalStatus != OperationalStatus.Up || nic.NetworkInterfaceType == NetworkInterfaceType.Loopback)
                     continue;
                 IPInterfaceProperties prop = nic.GetIPProperties();
                 UnicastIPAddressInformationCollection ipProps = prop.UnicastAddresses;
@@ -388,9 +413,8 @@ namespace RenreTix
                     // this equals the character count, for example "s0=A" gives 4.
                     sSend += "Content-Length: " + Encoding.GetEncoding(932).GetByteCount( sData ) + "\r\n\r\n";
                     sSend += sData;
-                    // Encoding.Default is the system ANSI code page in .NET Framework, so the
-                    // bytes sent depend on the machine's locale.
-                    bSend = Encoding.Default.GetBytes( sSend );
+                    // The request is sent in code page 932, the encoding Content-Length counts.
+                    bSend = Encoding.GetEncoding(932).GetBytes( sSend );
                     // Plain HTTP on port 80; iSendPort keeps this value after the call.
                     iSendPort = 80;
                     // With iSend false the request is only built into bSend, and the fields set
@@ -399,7 +423,11 @@ namespace RenreTix
                     {
                         string sLog = "";
                         sRes = TCP_Client(ref sLog);
-                        sRes = Encoding.Default.GetString(bReceive ?? new byte[0]);
+                        // bReceive holds the whole reply only after a complete receive; otherwise
+                        // it is partial or left from an earlier exchange, and the status is kept.
+                        if (sRes == "TCP_Client\r\nReceive") {
+                            sRes = Encoding.Default.GetString(bReceive);
+                        }
                     }
                     break;
                 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using RenreTix;
 using Xunit;
 
@@ -48,6 +49,25 @@ namespace ElviLio.Tests
             Assert.Equal("insert into [dbo].[t]([a],[b]) values(1,2);",
                 Db("SQLsv").ReplaceSQL("insert into `t`(`a`,`b`) values(1,2);"));
             Assert.Equal("", Db("None").ReplaceSQL("select 1"));
+
+            // A qualified name at the very start, and one whose opening backtick is already gone.
+            var start = Task.Run(() => Db("SQLsv").ReplaceSQL("`a`.`b` = 1"));
+            Assert.True(start.Wait(5000));
+            Assert.Equal("[dbo].[a].[b] = 1", start.Result);
+            Assert.True(Task.Run(() => Db("SQLsv").ReplaceSQL("select 1 from `d`.`t`")).Wait(5000));
+        }
+
+        [Fact]
+        public void DataGetStringKeepsTheColumnsAfterAnEmptyFirstValue()
+        {
+            foreach (var db in new[] { Db("MySQL", "server=localhost;user id=elvilio;pwd=elvilio;"), Db("SQLsv", "server=127.0.0.1;user id=elvilio;pwd=elvilio;") })
+            {
+                string data = "", err = "";
+                db.sSelectWord = "select '', 'b' union all select 'c', 'd';";
+                db.DataGetString("test", ";", ",", ref data, ref err);
+                Assert.Equal("", err);
+                Assert.Equal(";b,c;d", data);
+            }
         }
 
         [Fact]

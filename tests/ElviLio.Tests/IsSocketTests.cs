@@ -30,7 +30,7 @@ namespace ElviLio.Tests
                         stream.Write(Encoding.UTF8.GetBytes(reply), 0, Encoding.UTF8.GetByteCount(reply));
                         Thread.Sleep(100);
                     }
-                    return Encoding.UTF8.GetString(buffer, 0, n);
+                    return Encoding.GetEncoding(932).GetString(buffer, 0, n);
                 }
             });
         }
@@ -84,6 +84,39 @@ namespace ElviLio.Tests
             Assert.DoesNotContain("TCP_Client\r\n", result);
             Assert.Contains("refused", result, StringComparison.OrdinalIgnoreCase);
             Assert.Null(sock.bReceive);
+        }
+
+        /// <summary>Resets the connection once the other side is busy sending.</summary>
+        static void Reset(TcpClient peer)
+        {
+            Thread.Sleep(300);
+            peer.Client.LingerState = new LingerOption(true, 0);
+            peer.Close();
+        }
+
+        [Fact]
+        public void TcpClientAndServerReturnTheFailureOfAResetConnection()
+        {
+            var listener = Listen();
+            var sock = Client(listener, 0);
+            sock.bSend = new byte[64 << 20];
+            var peer = Task.Run(() => Reset(listener.AcceptTcpClient()));
+            string log = "";
+            string result = sock.TCP_Client(ref log);
+            Assert.True(peer.Wait(5000));
+            Assert.DoesNotContain("TCP_Client", result);
+            Assert.Contains("接続(Connect)", log);
+
+            var server = new IsSocket { listener = listener, bReceiveDelimiter = (byte)'\n', bSend = new byte[64 << 20] };
+            var client = new TcpClient("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            client.GetStream().Write(Encoding.UTF8.GetBytes("PING\n"), 0, 5);
+            for (int i = 0; i < 50 && !listener.Pending(); i++) { Thread.Sleep(20); }
+            peer = Task.Run(() => Reset(client));
+            result = server.TCP_ServerReceive(ref log);
+            Assert.True(peer.Wait(5000));
+            Assert.DoesNotContain("TCP_Server", result);
+            Assert.Contains("データ受信(5)", log);
+            listener.Stop();
         }
 
         [Fact]
@@ -159,7 +192,7 @@ namespace ElviLio.Tests
             sock.HttpGet("ElviLio", "Ver 1.01", "V_$1$_$2$_$3$_$4$", "DB=未使用", "3 / 3", false);
             Assert.Equal("updates.example", sock.sAddress);
             Assert.Equal(80, sock.iSendPort);
-            string request = Encoding.Default.GetString(sock.bSend);
+            string request = Encoding.GetEncoding(932).GetString(sock.bSend);
             var m = Regex.Match(request, "^POST /appver.php HTTP/1.1\r\nHost: updates.example\r\nContent-Type: application/x-www-form-urlencoded\r\n"
                 + "Content-Length: (\\d+)\r\n\r\n(s0=ElviLio&s1=Ver 1.01&s9=(\\w*)&sn=V_[0-9.]+_(\\w*)_DB=未使用_3 / 3&s10=0\r\n)$");
             Assert.True(m.Success, request);

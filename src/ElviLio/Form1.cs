@@ -20,8 +20,7 @@ namespace ElviLio
         /// </summary>
         public const string sName = "ElviLio";
         /// <summary>
-        /// Shown in the log at startup; the window title and the help text repeat these values as
-        /// literals, so a change here does not reach them.
+        /// Shown in the window title, the help text, the log at startup and the version report.
         /// </summary>
         public const string sVersion = "Ver 1.01";
         public const string sVersionDate = "2018/03/20";
@@ -78,7 +77,7 @@ namespace ElviLio
             string[,] MEMORY = new string[5, 2];//接続情報
 
             //表題表示
-            this.Text = "ElviLio ( 振替伝票入力 ＆ 総勘定元帳 ) " + "Ver 1.01";
+            this.Text = sTitleName + sVersion;
 
             //読込んだ情報をセット
             Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
@@ -104,7 +103,7 @@ namespace ElviLio
             }
 
             // Template passed to HttpGet; the $n$ placeholders are left as they are here.
-            MEMORY[0, 0] = "Ver 1.01_2018/03/20_$1$_$2$_$3$_$4$";
+            MEMORY[0, 0] = sVersion + "_" + sVersionDate + "_$1$_$2$_$3$_$4$";
 
             //変数初期化
             BeDB.iLogWrite = ElviLio.Properties.Settings.Default.UseLog;
@@ -2280,7 +2279,7 @@ namespace ElviLio
                 FileOpenToText();
 
                 string[,] MEMORY = new string[5, 2];//接続情報
-                MEMORY[0, 0] = "Ver 1.01_2018/03/20_$1$_$2$_$3$_$4$";
+                MEMORY[0, 0] = sVersion + "_" + sVersionDate + "_$1$_$2$_$3$_$4$";
 
                 //遠隔ログ
                 //所要処理のリスト数
@@ -2938,8 +2937,8 @@ namespace ElviLio
         {
             string sMemory="";
 
-            sMemory = "ElviLio" + "\r\n" + "Ver 1.01" + "\r\n" + "2018/03/20" + "\r\n" +
-                      "ElviLio ( 振替伝票入力 ＆ 総勘定元帳 ) "
+            sMemory = sName + "\r\n" + sVersion + "\r\n" + sVersionDate + "\r\n" +
+                      sTitleName
                       ;
             MessageBox.Show(sMemory, "ヘルプ", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }

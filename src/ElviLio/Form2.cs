@@ -8,7 +8,7 @@ namespace ElviLio
     public partial class Form2 : Form
     {
         /// <summary>
-        /// The five public fields below keep their values while the form is open. Test results set
+        /// The four public fields below keep their values while the form is open. Test results set
         /// on them stay readable after the form closes.
         /// </summary>
         public RenreTix.IsDB BeDB= new RenreTix.IsDB();
@@ -343,10 +343,10 @@ namespace ElviLio
                     ElviLio.Properties.Settings.Default.Table = TextBox_Table.Text;
                     ElviLio.Properties.Settings.Default.Save();
                     MessageBox.Show("データベースを" + TextBox_DB.Text + "に設定しました");
-                    string sRegstryString = "Ver 1.01_2018/03/20_$1$_$2$_$3$_$4$";
+                    string sRegstryString = Form1.sVersion + "_" + Form1.sVersionDate + "_$1$_$2$_$3$_$4$";
                     // Sends the database kind and the last row count out through BeSocket before
                     // the form closes.
-                    BeSocket.HttpGet("ElviLio", "Ver 1.01", sRegstryString, "DB=" + TextBox_DB.Text, sMaxCount, true);
+                    BeSocket.HttpGet(Form1.sName, Form1.sVersion, sRegstryString, "DB=" + TextBox_DB.Text, sMaxCount, true);
                     Close();
                 }
             }

@@ -699,18 +699,18 @@ namespace ElviLio
             string Subword = ComboBox_Debit2.Text;
             string Note = TextBox_Note1.Text;
             string Subnote = TextBox_Note2.Text;
-            string Num = ComboBox_Credit1.Text;
-            string Subnum = ComboBox_Credit2.Text;
-            int Month;
-            int Note1;
+            string CreditWord = ComboBox_Credit1.Text;
+            string CreditSubword = ComboBox_Credit2.Text;
+            int iAmount1;
+            int iAmount2;
             // A blank or non-numeric amount field becomes 0.
-            if (!int.TryParse(Amount1, out Month))
+            if (!int.TryParse(Amount1, out iAmount1))
             {
-                Month = 0;
+                iAmount1 = 0;
             }
-            if (!int.TryParse(Amount2, out Note1))
+            if (!int.TryParse(Amount2, out iAmount2))
             {
-                Note1 = 0;
+                iAmount2 = 0;
             }
 
             //画面変更操作抑制
@@ -734,18 +734,18 @@ namespace ElviLio
             //日付
             sWhere = sWhere + " where `Date`>='" + Day1 + "' and `Date`<='" + Day2 + "'";
             //金額
-            if (Month >= 0 || Note1 > 0)
+            if (iAmount1 >= 0 || iAmount2 > 0)
             {
                 // When both amounts are given, both ends of the range are inclusive: 100 and 500
                 // match 100 to 500. When only the first amount is given, it must be
                 // matched exactly. In other cases no amount condition is added.
-                if (Month >= 0 && Note1 > 0)
+                if (iAmount1 >= 0 && iAmount2 > 0)
                 {
-                    sWhere = sWhere + " and Amount>=" + Month + " and Amount<=" + Note1;
+                    sWhere = sWhere + " and Amount>=" + iAmount1 + " and Amount<=" + iAmount2;
                 }
-                else if (Month > 0 && Note1 == 0)
+                else if (iAmount1 > 0 && iAmount2 == 0)
                 {
-                    sWhere =sWhere +  "and Amount=" + Month ;
+                    sWhere =sWhere +  "and Amount=" + iAmount1 ;
                 }
             }
             //借方科目
@@ -770,14 +770,14 @@ namespace ElviLio
                 sWhere = sWhere + " and `Note2` like '%" + SqlText(Subnote) + "%'";
             }
             //貸方科目
-            if (Num != "")
+            if (CreditWord != "")
             {
-                sWhere = sWhere + " and `Credit1`='" + SqlText(Num) + "'";
+                sWhere = sWhere + " and `Credit1`='" + SqlText(CreditWord) + "'";
             }
             //貸方補助科目
-            if (Subnum != "")
+            if (CreditSubword != "")
             {
-                sWhere = sWhere + " and `Credit2`='" + SqlText(Subnum) + "'";
+                sWhere = sWhere + " and `Credit2`='" + SqlText(CreditSubword) + "'";
             }
             //リストの件数
             BeDB.sSelectWord = "select count(*) from " + sTable + sWhere +";";
@@ -866,8 +866,8 @@ namespace ElviLio
             string Subword = ComboBox_Debit2.Text;
             string Note = TextBox_Note1.Text;
             string Subnote = TextBox_Note2.Text;
-            string Num = ComboBox_Credit1.Text;
-            string Subnum = ComboBox_Credit2.Text;
+            string CreditWord = ComboBox_Credit1.Text;
+            string CreditSubword = ComboBox_Credit2.Text;
 
             //画面変更操作抑制
             menuStrip1.Enabled = false;
@@ -972,12 +972,12 @@ namespace ElviLio
                 //貸
                 if (bSeachFlag == true)
                 {
-                    if (Num != "" || Subnum != "")
+                    if (CreditWord != "" || CreditSubword != "")
                     {
                         string Cell4 = DataGridView.Rows[RowCount].Cells[4].Value.ToString();
                         SplitCell(Cell4, out JoinParts, out DownParts);
 
-                        if (Num != "" && Num != JoinParts)
+                        if (CreditWord != "" && CreditWord != JoinParts)
                         {
                             DataGridView.Rows[RowCount].Visible = false;
                             bSeachFlag = false;
@@ -985,7 +985,7 @@ namespace ElviLio
 
                         if (bSeachFlag == true)
                         {
-                            if (Subnum != "" && Subnum != DownParts)
+                            if (CreditSubword != "" && CreditSubword != DownParts)
                             {
                                 DataGridView.Rows[RowCount].Visible = false;
                                 bSeachFlag = false;
@@ -1021,24 +1021,24 @@ namespace ElviLio
             }
             string Word = ComboBox_Debit1.Text;
             string Subword = ComboBox_Debit2.Text;
-            string Num = ComboBox_Credit1.Text;
-            string Subnum = ComboBox_Credit2.Text;
+            string CreditWord = ComboBox_Credit1.Text;
+            string CreditSubword = ComboBox_Credit2.Text;
             int Debit = 0;
             int Credit = 0;
             int BalPlus = 1;
 
             // Exactly one side may be chosen: debit fields only, or credit fields only.
-            if (Word == "" && Subword == "" && Num == "" && Subnum == "")
+            if (Word == "" && Subword == "" && CreditWord == "" && CreditSubword == "")
             {
                 MessageBox.Show("科目を選択してください");
                 return;
             }
-            else if (Word != "" && (Num != "" || Subnum != ""))
+            else if (Word != "" && (CreditWord != "" || CreditSubword != ""))
             {
                 MessageBox.Show("１つの科目を選択してください");
                 return;
             }
-            else if (Num != "" && (Word != "" || Subword != ""))
+            else if (CreditWord != "" && (Word != "" || Subword != ""))
             {
                 MessageBox.Show("１つの科目を選択してください");
                 return;
@@ -1047,8 +1047,8 @@ namespace ElviLio
             //貸のみ選択はマイナス計算
             if (Word == "" && Subword == "")
             {
-                Word = Num;
-                Subword = Subnum;
+                Word = CreditWord;
+                Subword = CreditSubword;
                 if (ComboBox_Debit1.FindStringExact(Word) < 0)
                 {
                     BalPlus = -1;
@@ -1204,24 +1204,24 @@ namespace ElviLio
             }
             string Word = ComboBox_Debit1.Text;
             string Subword = ComboBox_Debit2.Text;
-            string Num = ComboBox_Credit1.Text;
-            string Subnum = ComboBox_Credit2.Text;
+            string CreditWord = ComboBox_Credit1.Text;
+            string CreditSubword = ComboBox_Credit2.Text;
             int iVal;
             int Debit = 0;
             int Credit = 0;
             int BalPlus = 1;
 
-            if (Word == "" && Subword == "" && Num == "" && Subnum == "")
+            if (Word == "" && Subword == "" && CreditWord == "" && CreditSubword == "")
             {
                 MessageBox.Show("科目を選択してください");
                 return;
             }
-            else if (Word != "" && (Num != "" || Subnum != ""))
+            else if (Word != "" && (CreditWord != "" || CreditSubword != ""))
             {
                 MessageBox.Show("１つの科目を選択してください");
                 return;
             }
-            else if (Num != "" && (Word != "" || Subword != ""))
+            else if (CreditWord != "" && (Word != "" || Subword != ""))
             {
                 MessageBox.Show("１つの科目を選択してください");
                 return;
@@ -1230,8 +1230,8 @@ namespace ElviLio
             //貸のみ選択はマイナス計算
             if (Word == "" && Subword == "")
             {
-                Word = Num;
-                Subword = Subnum;
+                Word = CreditWord;
+                Subword = CreditSubword;
                 if (ComboBox_Debit1.FindStringExact(Word) < 0)
                 {
                     BalPlus = -1;
@@ -1312,32 +1312,32 @@ namespace ElviLio
 
                 if (iVal > 0)
                 {
-                    int sBuff1 = 0;
-                    int sBuff2 = 0;
+                    int iDebitAmount = 0;
+                    int iCreditAmount = 0;
                     if (iVal == 1)
                     {
-                        if (!int.TryParse(DataGridView1.Rows[RowCount].Cells[1].Value.ToString(), out sBuff1))
+                        if (!int.TryParse(DataGridView1.Rows[RowCount].Cells[1].Value.ToString(), out iDebitAmount))
                         {
-                            sBuff1 = 0;
+                            iDebitAmount = 0;
                         }
-                        Debit = Debit + sBuff1;
-                        iAmount = iAmount + (sBuff1 * BalPlus);
+                        Debit = Debit + iDebitAmount;
+                        iAmount = iAmount + (iDebitAmount * BalPlus);
                         // Column 4, the credit cell, is shown as the contra account for a debit
                         // posting, and column 2 for a credit posting. Cells are copied as they
                         // are, with both lines.
-                        DataGridView2.Rows.Add(DataGridView1.Rows[RowCount].Cells[0].Value, DataGridView1.Rows[RowCount].Cells[4].Value, DataGridView1.Rows[RowCount].Cells[3].Value, sBuff1, "", iAmount);
+                        DataGridView2.Rows.Add(DataGridView1.Rows[RowCount].Cells[0].Value, DataGridView1.Rows[RowCount].Cells[4].Value, DataGridView1.Rows[RowCount].Cells[3].Value, iDebitAmount, "", iAmount);
 
                     }
                     else
                     {
 
-                        if (!int.TryParse(DataGridView1.Rows[RowCount].Cells[1].Value.ToString(), out sBuff2))
+                        if (!int.TryParse(DataGridView1.Rows[RowCount].Cells[1].Value.ToString(), out iCreditAmount))
                         {
-                            sBuff2 = 0;
+                            iCreditAmount = 0;
                         }
-                        Credit = Credit + sBuff2;
-                        iAmount = iAmount - (sBuff2 * BalPlus);
-                        DataGridView2.Rows.Add(DataGridView1.Rows[RowCount].Cells[0].Value, DataGridView1.Rows[RowCount].Cells[2].Value, DataGridView1.Rows[RowCount].Cells[3].Value, "", sBuff2, iAmount);
+                        Credit = Credit + iCreditAmount;
+                        iAmount = iAmount - (iCreditAmount * BalPlus);
+                        DataGridView2.Rows.Add(DataGridView1.Rows[RowCount].Cells[0].Value, DataGridView1.Rows[RowCount].Cells[2].Value, DataGridView1.Rows[RowCount].Cells[3].Value, "", iCreditAmount, iAmount);
                     }
 
                 }
@@ -2341,7 +2341,7 @@ namespace ElviLio
         private void FileSave_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DataGridView DataGridView = DataGridView1;
-            string Note;
+            string Line;
             string DownParts = "";
             string JoinParts = "";
 
@@ -2369,18 +2369,18 @@ namespace ElviLio
                     // fields the loader expects.
                     if (DataGridView.Rows[i].Visible == true)
                     {
-                        Note =  "";
-                        Note =  Note + DataGridView.Rows[i].Cells[0].Value.ToString() + ",";
-                        Note =  Note + DataGridView.Rows[i].Cells[1].Value.ToString() + ",\"";
+                        Line =  "";
+                        Line =  Line + DataGridView.Rows[i].Cells[0].Value.ToString() + ",";
+                        Line =  Line + DataGridView.Rows[i].Cells[1].Value.ToString() + ",\"";
                         SplitCell(DataGridView.Rows[i].Cells[2].Value.ToString(), out JoinParts, out DownParts);
-                        Note =  Note + JoinParts + "\",\"" + DownParts + "\",\"";
+                        Line =  Line + JoinParts + "\",\"" + DownParts + "\",\"";
 
                         SplitCell(DataGridView.Rows[i].Cells[3].Value.ToString(), out JoinParts, out DownParts);
-                        Note =  Note + JoinParts + "\",\"" + DownParts + "\",\"";
+                        Line =  Line + JoinParts + "\",\"" + DownParts + "\",\"";
 
                         SplitCell(DataGridView.Rows[i].Cells[4].Value.ToString(), out JoinParts, out DownParts);
-                        Note =  Note + JoinParts + "\",\"" + DownParts + "\"" ;
-                        sw.WriteLine(Note);
+                        Line =  Line + JoinParts + "\",\"" + DownParts + "\"" ;
+                        sw.WriteLine(Line);
                     }
 
                 }
@@ -2533,7 +2533,7 @@ namespace ElviLio
 
             string path = "print.htm";
             // Rows per printed page. The table header is repeated after every page break.
-            int Page = 30;
+            int iPageRows = 30;
 
             if ((DataGridView1.Visible == true && DataGridView1.RowCount == 0) 
                 || (DataGridView2.Visible == true && DataGridView2.RowCount == 0))
@@ -2550,10 +2550,10 @@ namespace ElviLio
             string sStyle_B = "";
             string sBottom = "";
             string sTop;
-            string sDate;
-            string sInsert;
-            string sBuff;
-            string sInsert_End;
+            string sTableStart;
+            string sHeader;
+            string sRow;
+            string sTableEnd;
             string sPage_End;
             string sHtmlEnd = "";
 
@@ -2628,13 +2628,13 @@ namespace ElviLio
                 sTitle = sTitle + sStyle_A + sBottom;
                 sTop     = "\t\t<div class=\"Title\" style=\"margin-left: 300px;\">振替伝票入力</div>" + "\r\n";
 
-                sDate    = "\t\t<table width=\"690px\" border=\"0\" bgcolor=\"#000000\" "
+                sTableStart    = "\t\t<table width=\"690px\" border=\"0\" bgcolor=\"#000000\" "
                               + "cellpadding=\"2\" cellspacing=\"1\" style=\"table-layout: fixed; margin-top: 0px; margin-left: 20px;\">" + "\r\n";
-                sInsert  = "\t\t<tr><td class=\"TD-00\">日付</td><td class=\"TD-01\">金額</td>"
+                sHeader  = "\t\t<tr><td class=\"TD-00\">日付</td><td class=\"TD-01\">金額</td>"
                               + "<td class=\"TD-02\">借方/補助</td><td class=\"TD-03\">摘要</td><td class=\"TD-04\">貸方/補助</td></tr>" + "\r\n";
-                sBuff     = "\t\t<tr><td class=\"TD-10\">$0$</td><td class=\"TD-11\">$1$</td>"
+                sRow     = "\t\t<tr><td class=\"TD-10\">$0$</td><td class=\"TD-11\">$1$</td>"
                               + "<td class=\"TD-12\">$2$</td><td class=\"TD-13\">$3$</td><td class=\"TD-14\">$4$</td></tr>" + "\r\n";
-                sInsert_End = "\t\t</table>" + "\r\n";
+                sTableEnd = "\t\t</table>" + "\r\n";
                 sPage_End = "\t\t<div style=\"page-break-after:always;font-size:1;margin:0;border:0;\"><span style=\"visibility: hidden;\">-</span></div>" + "\r\n";
 
             }
@@ -2644,14 +2644,14 @@ namespace ElviLio
                 sTop     = "\t\t<div class=\"Title\" style=\"margin-left: 300px;\">総勘定元帳</div>" + "\r\n" 
                          + "<div class=\"Sub\" style=\"margin-left: 20px;\">$00$</div>" + "\r\n";
 
-                sDate    = "\t\t<table width=\"690px\" border=\"0\" bgcolor=\"#000000\" " 
+                sTableStart    = "\t\t<table width=\"690px\" border=\"0\" bgcolor=\"#000000\" " 
                               + "cellpadding=\"2\" cellspacing=\"1\" style=\"table-layout: fixed; margin-top: 0px; margin-left: 20px;\">" + "\r\n";
-                sInsert  = "\t\t<tr><td class=\"TD-00\">日付</td><td class=\"TD-01\">相手科目</td>"
+                sHeader  = "\t\t<tr><td class=\"TD-00\">日付</td><td class=\"TD-01\">相手科目</td>"
                               + "<td class=\"TD-02\">摘要</td><td class=\"TD-03\">借方金額</td>"
                               + "<td class=\"TD-04\">貸方金額</td><td class=\"TD-05\">残高</td></tr>" + "\r\n";
-                sBuff     = "\t\t<tr><td class=\"TD-10\">$0$</td><td class=\"TD-11\">$1$</td>"
+                sRow     = "\t\t<tr><td class=\"TD-10\">$0$</td><td class=\"TD-11\">$1$</td>"
                               + "<td class=\"TD-12\">$2$</td><td class=\"TD-13\">$3$</td><td class=\"TD-14\">$4$</td><td class=\"TD-15\">$5$</td></tr>" + "\r\n";
-                sInsert_End = "\t\t</table>" + "\r\n";
+                sTableEnd = "\t\t</table>" + "\r\n";
                 sPage_End = "\t\t<div style=\"page-break-after:always;font-size:1;margin:0;border:0;\"><span style=\"visibility: hidden;\">-</span></div>" + "\r\n";
             }
 
@@ -2674,20 +2674,20 @@ namespace ElviLio
                         {
                             iCountPrint++;
 
-                            if (iCountPrint % Page == 0)
+                            if (iCountPrint % iPageRows == 0)
                             {
                                 if (iCountPrint > 0)
                                 {
-                                    sw.WriteLine(sInsert_End);
+                                    sw.WriteLine(sTableEnd);
                                     sw.WriteLine(sPage_End);
                                 }
                                 sw.WriteLine(sTop);
-                                sw.WriteLine(sDate);
-                                sw.WriteLine(sInsert);
+                                sw.WriteLine(sTableStart);
+                                sw.WriteLine(sHeader);
                                 sLastDate = "";
                             }
 
-                            sMake = sBuff;  //$0$,$1$,$2$,$3$,$4$
+                            sMake = sRow;  //$0$,$1$,$2$,$3$,$4$
                             // Within a page, a date equal to the previous row's date is left
                             // blank. sLastDate is reset at each page start, so every page shows
                             // its first date.
@@ -2717,7 +2717,7 @@ namespace ElviLio
                     // the message below is shown and the browser is not opened.
                     if (iCountPrint > -1)
                     {
-                        sw.WriteLine(sInsert_End);
+                        sw.WriteLine(sTableEnd);
                         sw.WriteLine(sHtmlEnd);
                     }
                 }
@@ -2730,24 +2730,24 @@ namespace ElviLio
                     sw.WriteLine(sTitle);
                     for (int iRowNum = 0; iRowNum < DataGridView2.RowCount; iRowNum++)
                     {
-                        if (iRowNum % Page == 0)
+                        if (iRowNum % iPageRows == 0)
                         {
                             if (iRowNum > 0)
                             {
-                                sw.WriteLine(sInsert_End);
+                                sw.WriteLine(sTableEnd);
                                 sw.WriteLine(sPage_End);
                             }
 
                             sMake = Label_ViewLedger.Text.Replace("\r\n", "<br>");
                             sw.WriteLine(sTop.Replace("$00$", sMake));
 
-                            sw.WriteLine(sDate);
+                            sw.WriteLine(sTableStart);
 
-                            sw.WriteLine(sInsert);
+                            sw.WriteLine(sHeader);
                             sLastDate = "";
                         }
 
-                        sMake = sBuff;  //$0$,$1$,$2$,$3$,$4$,$5$
+                        sMake = sRow;  //$0$,$1$,$2$,$3$,$4$,$5$
                         if (sLastDate == DataGridView2.Rows[iRowNum].Cells[0].Value.ToString())
                         {
                             sMake = sMake.Replace("$0$", "");
@@ -2806,7 +2806,7 @@ namespace ElviLio
 
                         sw.WriteLine(sMake);
                     }
-                    sw.WriteLine(sInsert_End);
+                    sw.WriteLine(sTableEnd);
                     sw.WriteLine(sHtmlEnd);
                 }
                 sw.Close();

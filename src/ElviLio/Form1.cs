@@ -80,7 +80,6 @@ namespace ElviLio
             this.Text = sTitleName + sVersion;
 
             //読込んだ情報をセット
-            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
             // Each appSettings key is taken as the name of a control, first on the form and then
             // inside the search group box, and its value becomes that control's text. Keys that
             // match no control are ignored.
@@ -602,8 +601,6 @@ namespace ElviLio
         //--------------------------------
         private string ListCount()
         {
-            DataGridView DataGridView1 = this.DataGridView1;
-            DataGridView DataGridView2 = this.DataGridView2;
             string sCount = "";
             if (BeDB.sUseDB == "未使用")
             {
@@ -1008,7 +1005,6 @@ namespace ElviLio
         //--------------------------------
         private void SearchLedgerDB()
         {
-            DataGridView DataGridView2 = this.DataGridView2;
 
             string Day1 = DateTimePicker1.Value.ToString("yyyy/MM/dd");
             string Day2 = DateTimePicker2.Value.ToString("yyyy/MM/dd");
@@ -1188,8 +1184,6 @@ namespace ElviLio
         //--------------------------------
         private void SearchLedgerText()
         {
-            DataGridView DataGridView1 = this.DataGridView1;
-            DataGridView DataGridView2 = this.DataGridView2;
             string JoinParts;
             string DownParts;
 
@@ -1676,7 +1670,6 @@ namespace ElviLio
         {
             DataGridView DataGridView = DataGridView1;
 
-            string AutoID = TextBox_AutoID.Text;
             string Row = TextBox_Row.Text;
 
             if (Row == "")
@@ -1709,7 +1702,6 @@ namespace ElviLio
         private void Button_Down01_MouseDown(object sender, MouseEventArgs e)
         {
             DataGridView DataGridView = DataGridView1;
-            string AutoID = TextBox_AutoID.Text;
             string Row = TextBox_Row.Text;
 
             if (Row == "")
@@ -2401,7 +2393,6 @@ namespace ElviLio
         //--------------------------------
         private void ListDelete_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DataGridView DataGridView = DataGridView1;
             //削除してよいか確認
             DialogResult result = MessageBox.Show("データを削除しますか？",
             this.Text,
@@ -2487,8 +2478,6 @@ namespace ElviLio
         //--------------------------------
         private void Ledger_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DataGridView DataGridView1 = this.DataGridView1;
-            DataGridView DataGridView2 = this.DataGridView2;
 
             //検索条件初期化
             SearchDefault();
@@ -2528,8 +2517,6 @@ namespace ElviLio
         //--------------------------------
         private void Print_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DataGridView DataGridView1 = this.DataGridView1;
-            DataGridView DataGridView2 = this.DataGridView2;
 
             string path = "print.htm";
             // Rows per printed page. The table header is repeated after every page break.
@@ -2828,7 +2815,6 @@ namespace ElviLio
         //--------------------------------
         private void DateView_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DataGridView DataGridView1 = this.DataGridView1;
             EntryDefault();
             DataGridView1.Sort(new DataGridViewSort(SortOrder.Ascending, 0, 5, 1));
         }
@@ -2837,7 +2823,6 @@ namespace ElviLio
         //--------------------------------
         private void DebitView_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DataGridView DataGridView1 = this.DataGridView1;
             EntryDefault();
             DataGridView1.Sort(new DataGridViewSort(SortOrder.Ascending, 2, 0, 5));
         }
@@ -2846,7 +2831,6 @@ namespace ElviLio
         //--------------------------------
         private void NoteView_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DataGridView DataGridView1 = this.DataGridView1;
             EntryDefault();
             DataGridView1.Sort(new DataGridViewSort(SortOrder.Ascending, 3, 4, 0));
         }
@@ -2855,7 +2839,6 @@ namespace ElviLio
         //--------------------------------
         private void CreditView_ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DataGridView DataGridView1 = this.DataGridView1;
             EntryDefault();
             DataGridView1.Sort(new DataGridViewSort(SortOrder.Ascending, 4, 0, 5));
         }

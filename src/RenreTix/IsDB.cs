@@ -39,18 +39,15 @@ namespace RenreTix
         /// </summary>
         public string UseIP()
         {   // ConnectionString から IP adress を取得して返す
-            string sConectionString;
             string sWork;
             string sIP = "";
             IPAddress ipAddress;
 
-            sConectionString = sConnectionString;
-
-            int iPoint = sConectionString.IndexOf("server=");
+            int iPoint = sConnectionString.IndexOf("server=");
             // The match is case-sensitive, so "Server=" is not found and the result is empty.
             if (iPoint >= 0)
             {
-                sWork = sConectionString.Substring(iPoint);
+                sWork = sConnectionString.Substring(iPoint);
                 iPoint = sWork.IndexOf(";");
                 // The server entry may be the last one, with no semicolon after it.
                 if( iPoint < 0) { iPoint = sWork.Length; }
@@ -271,7 +268,7 @@ namespace RenreTix
                 {
                     // Column names are taken from the first row only; with no rows sTitle is left
                     // unchanged.
-                    if (i == 0) { sTitle[j] = MyRead.GetName(j).ToString(); }
+                    if (i == 0) { sTitle[j] = MyRead.GetName(j); }
                     sData[i, j] = MyRead.GetValue(j).ToString();
                 }
             }
@@ -313,7 +310,7 @@ namespace RenreTix
                         i++;
                         for (int j = 0; j < svRead.FieldCount; j++)
                         {
-                            if (i == 0) { sTitle[j] = svRead.GetName(j).ToString(); }
+                            if (i == 0) { sTitle[j] = svRead.GetName(j); }
                             sData[i, j] = svRead.GetValue(j).ToString();
                         }
                     }

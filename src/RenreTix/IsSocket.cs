@@ -74,28 +74,28 @@ namespace RenreTix
             if( sAddress == "" ) {
                 return "Ping IP None";
             }
-            string str = "Ping Disconnect";
+            string sRes = "Ping Disconnect";
             // Without an available network the result stays "Ping Disconnect" and no ping is sent.
             if( NetworkInterface.GetIsNetworkAvailable() ) {
-                str = "Ping TimeOut";
+                sRes = "Ping TimeOut";
                 Ping ping = new Ping();
                 try {
                     // The ping timeout reuses iTimeOutMiriSec, so with the default a silent host
                     // costs about 1000 ms.
                     PingReply reply = ping.Send( sAddress, iTimeOutMiriSec );
                     if( reply.Status == IPStatus.Success ) {
-                        str = "Ping OK";
+                        sRes = "Ping OK";
                     }
                 }
                 catch( PingException ex ) {
-                    str = ex.Message;
+                    sRes = ex.Message;
                 }
                 catch( SocketException ex ) {
-                    str = ex.Message;
+                    sRes = ex.Message;
                 }
                 ping.Dispose();
             }
-            return str;
+            return sRes;
         }
 
         /// <summary>
@@ -104,75 +104,73 @@ namespace RenreTix
         /// <param name="Log">動作確認ログ</param>
         /// <returns>通信結果</returns>
         public string TCP_Client( ref string Log ) {
-            string str = "TCP_Client Disconnect";
+            string sRes = "TCP_Client Disconnect";
             Log = DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPc>未接続(Disconnect)\r\n";
             TcpClient tcpClient = null;
             try {
                 tcpClient = new TcpClient();
                 System.Threading.Tasks.Task task = tcpClient.ConnectAsync( sAddress, iSendPort );
-                str = "TCP_Client\r\nConnect";
+                sRes = "TCP_Client\r\nConnect";
                 Log = DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPc>接続(Connect)\r\n";
                 // The connect attempt is bounded by iTimeOutMiriSec. On timeout the client is
                 // closed and nothing is sent, so bReceive keeps its previous contents.
                 if( !task.Wait( iTimeOutMiriSec ) ) {
                     tcpClient.Close();
-                    str = "TCP_Client\r\nConnect TimeOut";
+                    sRes = "TCP_Client\r\nConnect TimeOut";
                     Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPc>タイムアウト(Connect TimeOut)\r\n";
                 }
                 else {
                     // The status string is updated before each step, so when an exception's message
                     // replaces it, the last step reached is what the log shows.
                     NetworkStream networkStream = tcpClient.GetStream();
-                    str = "TCP_Client\r\nStream";
+                    sRes = "TCP_Client\r\nStream";
                     networkStream.Write( bSend, 0, bSend.Length );
-                    str = "TCP_Client\r\nSend";
+                    sRes = "TCP_Client\r\nSend";
                     Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPc>データ送信(" + bSend.Length + ")\r\n";
                     MemoryStream memoryStream = new MemoryStream();
-                    byte[] array = new byte[1024];
-                    int num = 0;
-                    // t is set once and never reset, so iWaitTimeMiriSec limits the whole receive,
+                    byte[] bBuffer = new byte[1024];
+                    int iRead = 0;
+                    // tStart is set once and never reset, so iWaitTimeMiriSec limits the whole receive,
                     // not the gap between chunks. A reply that trickles in for longer than the
                     // limit is cut off.
-                    DateTime t = DateTime.Now;
+                    DateTime tStart = DateTime.Now;
                     while( true ) {
                         // This loop polls DataAvailable without sleeping, so it keeps a core busy
                         // until data arrives or the wait time passes.
                         if( !networkStream.DataAvailable ) {
-                            if( (DateTime.Now - t).TotalMilliseconds > iWaitTimeMiriSec ) {
-                                str = "TCP_Client\r\nReceive TimeOut";
+                            if( (DateTime.Now - tStart).TotalMilliseconds > iWaitTimeMiriSec ) {
+                                sRes = "TCP_Client\r\nReceive TimeOut";
                                 Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPc>タイムアウト(Receive TimeOut)\r\n";
                                 break;
                             }
                         }
                         else {
-                            str = "TCP_Client\r\nReply";
-                            num = networkStream.Read( array, 0, array.Length );
-                            Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPc>データ受信(" + num + ")\r\n";
-                            DateTime now2 = DateTime.Now;
-                            TimeSpan timeSpan2 = now2 - t;
+                            sRes = "TCP_Client\r\nReply";
+                            iRead = networkStream.Read( bBuffer, 0, bBuffer.Length );
+                            Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPc>データ受信(" + iRead + ")\r\n";
                             // A zero-byte read with data flagged means the peer closed. It ends
                             // the loop only once the wait time has passed; before that the loop
                             // keeps polling.
-                            if( num == 0 && timeSpan2.TotalMilliseconds > iWaitTimeMiriSec ) {
-                                str = "TCP_Client\r\nReply TimeOut";
+                            if( iRead == 0 && (DateTime.Now - tStart).TotalMilliseconds > iWaitTimeMiriSec ) {
+                                sRes = "TCP_Client\r\nReply TimeOut";
                                 Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPc>タイムアウト(Reply TimeOut)\r\n";
                                 break;
                             }
                             else {
-                                memoryStream.Write( array, 0, num );
-                                if( num > 0 ) {
+                                memoryStream.Write( bBuffer, 0, iRead );
+                                if( iRead > 0 ) {
                                     if( bReceiveDelimiter != 0 ) {
                                         // Only the last byte of each chunk is compared. A
                                         // delimiter in the middle of a chunk does not end the
                                         // receive, and a chunk holds at most 1024 bytes.
-                                        if( array[num - 1] == bReceiveDelimiter ) {
-                                            str = "TCP_Client\r\nReceive";
+                                        if( bBuffer[iRead - 1] == bReceiveDelimiter ) {
+                                            sRes = "TCP_Client\r\nReceive";
                                             Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPc>正常受信(デリミタ有)\r\n";
                                             break;
                                         }
                                     }
                                     else {
-                                        str = "TCP_Client\r\nReceive";
+                                        sRes = "TCP_Client\r\nReceive";
                                         Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPc>正常受信(デリミタ無)\r\n";
                                         break;
                                     }
@@ -190,13 +188,13 @@ namespace RenreTix
                 }
             }
             catch( SocketException ex ) {
-                str = ex.Message;
+                sRes = ex.Message;
             }
             catch( AggregateException ex ) {
-                str = ex.InnerException.Message;
+                sRes = ex.InnerException.Message;
             }
             catch( IOException ex ) {
-                str = ex.Message;
+                sRes = ex.Message;
             }
             finally {
                 // A refused connect or a reset during send or receive still releases the client
@@ -205,7 +203,7 @@ namespace RenreTix
                     tcpClient.Close();
                 }
             }
-            return str;
+            return sRes;
         }
 
         /// <summary>
@@ -214,7 +212,7 @@ namespace RenreTix
         /// <param name="Log">動作確認ログ</param>
         /// <returns>通信結果</returns>
         public string TCP_ServerReceive( ref string Log ) {
-            string str = "TCP_Server\r\nDisconnect";
+            string sRes = "TCP_Server\r\nDisconnect";
             Log = DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPs>未接続(Disconnect)\r\n";
             TcpClient tcpClient = null;
             try {
@@ -223,48 +221,46 @@ namespace RenreTix
                 // returns at once. The listener must already be started by the caller.
                 if( !listener.Pending() ) {
                     Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPs>接続要求なし(Not Listen)\r\n";
-                    return str;
+                    return sRes;
                 }
                 tcpClient = listener.AcceptTcpClient();
                 Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPs>接続待機(Accept)\r\n";
                 NetworkStream networkStream = tcpClient.GetStream();
                 MemoryStream memoryStream = new MemoryStream();
-                byte[] array = new byte[1024];
-                int num = 0;
+                byte[] bBuffer = new byte[1024];
+                int iRead = 0;
                 // Same receive rules as TCP_Client: one overall time limit from accept, a check on
                 // the last byte only, and an early end when the delimiter is 0.
-                DateTime t = DateTime.Now;
+                DateTime tStart = DateTime.Now;
                 while( true ) {
                     if( !networkStream.DataAvailable ) {
-                        if( (DateTime.Now - t).TotalMilliseconds > iWaitTimeMiriSec ) {
-                            str = "TCP_Server\r\nReceive TimeOut";
+                        if( (DateTime.Now - tStart).TotalMilliseconds > iWaitTimeMiriSec ) {
+                            sRes = "TCP_Server\r\nReceive TimeOut";
                             Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPs>タイムアウト(Receive TimeOut)\r\n";
                             break;
                         }
                     }
                     else {
-                        str = "TCP_Server\r\nReply";
-                        num = networkStream.Read( array, 0, array.Length );
-                        Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPs>データ受信(" + num + ")\r\n";
-                        DateTime now2 = DateTime.Now;
-                        TimeSpan timeSpan2 = now2 - t;
-                        if( num == 0 && timeSpan2.TotalMilliseconds > iWaitTimeMiriSec ) {
-                            str = "TCP_Server\r\nReply TimeOut";
+                        sRes = "TCP_Server\r\nReply";
+                        iRead = networkStream.Read( bBuffer, 0, bBuffer.Length );
+                        Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPs>データ受信(" + iRead + ")\r\n";
+                        if( iRead == 0 && (DateTime.Now - tStart).TotalMilliseconds > iWaitTimeMiriSec ) {
+                            sRes = "TCP_Server\r\nReply TimeOut";
                             Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPs>タイムアウト(Reply TimeOut)\r\n";
                             break;
                         }
                         else {
-                            memoryStream.Write( array, 0, num );
-                            if( num > 0 ) {
+                            memoryStream.Write( bBuffer, 0, iRead );
+                            if( iRead > 0 ) {
                                 if( bReceiveDelimiter != 0 ) {
-                                    if( array[num - 1] == bReceiveDelimiter ) {
-                                        str = "TCP_Server\r\nReceive";
+                                    if( bBuffer[iRead - 1] == bReceiveDelimiter ) {
+                                        sRes = "TCP_Server\r\nReceive";
                                         Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPs>正常受信(デリミタ有)\r\n";
                                         break;
                                     }
                                 }
                                 else {
-                                    str = "TCP_Server\r\nReceive";
+                                    sRes = "TCP_Server\r\nReceive";
                                     Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPs>正常受信(デリミタ無)\r\n";
                                     break;
                                 }
@@ -275,7 +271,7 @@ namespace RenreTix
                 bReceive = memoryStream.ToArray();
                 // A reply is sent only after a complete receive. This test matches the exact
                 // status literal set above, so both strings must change together.
-                if( str == "TCP_Server\r\nReceive" ) {
+                if( sRes == "TCP_Server\r\nReceive" ) {
                     networkStream.Write( bSend, 0, bSend.Length );
                     Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPs>データ送信(" + bSend.Length + ")\r\n";
                 }
@@ -284,10 +280,10 @@ namespace RenreTix
                 Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "TCPs>閉じる(Close)\r\n";
             }
             catch( SocketException ex ) {
-                str = ex.Message;
+                sRes = ex.Message;
             }
             catch( IOException ex ) {
-                str = ex.Message;
+                sRes = ex.Message;
             }
             finally {
                 // A reset during receive or reply still releases the accepted client and its
@@ -296,7 +292,7 @@ namespace RenreTix
                     tcpClient.Close();
                 }
             }
-            return str;
+            return sRes;
         }
 
         /// <summary>
@@ -305,52 +301,48 @@ namespace RenreTix
         /// <param name="Log">動作確認ログ</param>
         /// <returns>通信結果</returns>
         public string UDP_Receive( ref string Log ) {
-            string res;
+            string sRes;
             try {
-                DateTime t = DateTime.Now;
+                DateTime tStart = DateTime.Now;
                 while( true ) {
                     // Available is polled so that Receive, which blocks, is called only when a
                     // datagram is queued.
                     if( udp.Available > 0 ) {
                         IPEndPoint endPoint = null;
-                        byte[] src = udp.Receive( ref endPoint );
                         // Each datagram replaces bReceive. When the delimiter is set and a packet
                         // does not end with it, that packet is dropped as the loop waits for the
                         // next one.
-                        bReceive = src;
+                        bReceive = udp.Receive( ref endPoint );
                         // The sender's address and port overwrite the target fields, so a later
                         // send goes back to whoever sent this datagram.
                         sAddress = endPoint.Address.ToString();
                         iSendPort = endPoint.Port;
                         Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "UDPr>データ受信(" + bReceive.Length + ")\r\n";
-                        DateTime now2 = DateTime.Now;
-                        TimeSpan timeSpan2 = now2 - t;
                         // A zero-length datagram ends the wait only after the time limit; before
                         // that it is ignored.
-                        if( bReceive.Length == 0 && timeSpan2.TotalMilliseconds > iWaitTimeMiriSec ) {
-                            res = "UDP_Receive\r\nNot Available";
+                        if( bReceive.Length == 0 && (DateTime.Now - tStart).TotalMilliseconds > iWaitTimeMiriSec ) {
+                            sRes = "UDP_Receive\r\nNot Available";
                             Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "UDPr>タイムアウト(Not Available)\r\n";
                             break;
                         }
                         else if( bReceive.Length != 0 ) {
                             if( bReceiveDelimiter != 0 ) {
                                 if( bReceive[bReceive.Length - 1] == bReceiveDelimiter ) {
-                                    res = "UDP_Receive\r\nOK";
+                                    sRes = "UDP_Receive\r\nOK";
                                     Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "UDPr>正常受信(デリミタ有)\r\n";
                                     break;
                                 }
                             }
                             else {
-                                res = "UDP_Receive\r\nOK";
+                                sRes = "UDP_Receive\r\nOK";
                                 Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "UDPr>正常受信(デリミタ無)\r\n";
                                 break;
                             }
                         }
                     }
                     else {
-                        DateTime now4 = DateTime.Now;
-                        if( (now4 - t).TotalMilliseconds > iWaitTimeMiriSec ) {
-                            res = "UDP_Receive\r\nNot Available";
+                        if( (DateTime.Now - tStart).TotalMilliseconds > iWaitTimeMiriSec ) {
+                            sRes = "UDP_Receive\r\nNot Available";
                             Log = Log + DateTime.Now.ToString( "yyyy/MM/dd HH:mm:ss.fff " ) + "UDPr>タイムアウト(Not Available)\r\n";
                             break;
                         }
@@ -358,12 +350,12 @@ namespace RenreTix
                 }
             }
             catch( NullReferenceException ex ) {
-                res = ex.Message;
+                sRes = ex.Message;
             }
             catch( SocketException ex ) {
-                res = ex.Message;
+                sRes = ex.Message;
             }
-            return res;
+            return sRes;
         }
 
         /// <summary>

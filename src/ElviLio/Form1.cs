@@ -1902,7 +1902,7 @@ namespace ElviLio
             else
             {
                 //振替伝票の新規追加
-                string sDBcount = "";
+                string sLastAutoID = "";
                 string sErr = "";
                 //MySQL・SQLserver共通
                 BeSocket.sAddress = BeDB.UseIP();
@@ -1911,16 +1911,16 @@ namespace ElviLio
                 {
                     // The new AutoID is the current highest plus one, or 1 for an empty table.
                     BeDB.sSelectWord = "select $top1$ `AutoID` from " + sTable + " order by `AutoID` desc $limit1$;";
-                    BeDB.DataGetString("Button_Write02-1", "", "", ref sDBcount, ref sErr);
+                    BeDB.DataGetString("Button_Write02-1", "", "", ref sLastAutoID, ref sErr);
                     if (sErr == "")
                     {
-                        if (sDBcount == "")
+                        if (sLastAutoID == "")
                         {
-                            sDBcount = "0";
+                            sLastAutoID = "0";
                         }
                         BeDB.sUpdateWord =
                             "insert into " + sTable + " (`Date`,`Amount`,`Debit1`,`Debit2`,`Note1`,`Note2`,`Credit1`,`Credit2`,`AutoID`)"
-                          + " values('" + Day + "'" + "," + iAmount + ",'" + SqlText(Debit1) + "','" + SqlText(Debit2) + "','" + SqlText(Note1) + "','" + SqlText(Note2) + "','" + SqlText(Credit1) + "','" + SqlText(Credit2) + "'," + (int.Parse(sDBcount) + 1) + ");";
+                          + " values('" + Day + "'" + "," + iAmount + ",'" + SqlText(Debit1) + "','" + SqlText(Debit2) + "','" + SqlText(Note1) + "','" + SqlText(Note2) + "','" + SqlText(Credit1) + "','" + SqlText(Credit2) + "'," + (int.Parse(sLastAutoID) + 1) + ");";
                         BeDB.DataPut("Button_Write02-2", ref sErr);
                         if (sErr == "")
                         {
@@ -1976,7 +1976,7 @@ namespace ElviLio
             string Credit2 = "";
             int iAmount;
 
-            string sDBcount = "";
+            string sLastAutoID = "";
             string sErr = "";
             int iHeadID = 0;
 
@@ -2020,10 +2020,10 @@ namespace ElviLio
                 if (sPing == "Ping IP None" || sPing == "Ping OK")
                 {
                     BeDB.sSelectWord = "select $top1$ `AutoID` from " + sTable + " order by `AutoID` desc $limit1$;";
-                    BeDB.DataGetString("FileOpenToSQL-1", "", "", ref sDBcount, ref sErr);
+                    BeDB.DataGetString("FileOpenToSQL-1", "", "", ref sLastAutoID, ref sErr);
                     if (sErr == "")
                     {
-                        if (!int.TryParse(sDBcount, out iHeadID))
+                        if (!int.TryParse(sLastAutoID, out iHeadID))
                         {
                             iHeadID = 0;
                         }
@@ -2958,11 +2958,11 @@ namespace ElviLio
             DataGridView DataGridView = DataGridView1;
             if (iCopyRow >= 0)
             {
-                string sIDA;
-                string sIDB;
-                SplitCell(DataGridView.Rows[iCopyRow].Cells[2].Value.ToString(), out sIDA, out sIDB);
-                ComboBox_Debit01.Text = sIDA;
-                ComboBox_Debit02.Text = sIDB;
+                string sUpParts;
+                string sDownParts;
+                SplitCell(DataGridView.Rows[iCopyRow].Cells[2].Value.ToString(), out sUpParts, out sDownParts);
+                ComboBox_Debit01.Text = sUpParts;
+                ComboBox_Debit02.Text = sDownParts;
             }
         }
         private void Copy2Up_ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2970,10 +2970,10 @@ namespace ElviLio
             DataGridView DataGridView = DataGridView1;
             if (iCopyRow >= 0)
             {
-                string sIDA;
-                string sIDB;
-                SplitCell(DataGridView.Rows[iCopyRow].Cells[2].Value.ToString(), out sIDA, out sIDB);
-                ComboBox_Debit01.Text = sIDA;
+                string sUpParts;
+                string sDownParts;
+                SplitCell(DataGridView.Rows[iCopyRow].Cells[2].Value.ToString(), out sUpParts, out sDownParts);
+                ComboBox_Debit01.Text = sUpParts;
             }
         }
         private void Copy2Down_ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2981,10 +2981,10 @@ namespace ElviLio
             DataGridView DataGridView = DataGridView1;
             if (iCopyRow >= 0)
             {
-                string sIDA;
-                string sIDB;
-                SplitCell(DataGridView.Rows[iCopyRow].Cells[2].Value.ToString(), out sIDA, out sIDB);
-                ComboBox_Debit02.Text = sIDB;
+                string sUpParts;
+                string sDownParts;
+                SplitCell(DataGridView.Rows[iCopyRow].Cells[2].Value.ToString(), out sUpParts, out sDownParts);
+                ComboBox_Debit02.Text = sDownParts;
             }
         }
         //--------------------------------
@@ -2995,11 +2995,11 @@ namespace ElviLio
             DataGridView DataGridView = DataGridView1;
             if (iCopyRow >= 0)
             {
-                string sIDA;
-                string sIDB;
-                SplitCell(DataGridView.Rows[iCopyRow].Cells[3].Value.ToString(), out sIDA, out sIDB);
-                TextBox_Note01.Text = sIDA;
-                TextBox_Note02.Text = sIDB;
+                string sUpParts;
+                string sDownParts;
+                SplitCell(DataGridView.Rows[iCopyRow].Cells[3].Value.ToString(), out sUpParts, out sDownParts);
+                TextBox_Note01.Text = sUpParts;
+                TextBox_Note02.Text = sDownParts;
             }
         }
         private void Copy3Up_ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -3007,10 +3007,10 @@ namespace ElviLio
             DataGridView DataGridView = DataGridView1;
             if (iCopyRow >= 0)
             {
-                string sIDA;
-                string sIDB;
-                SplitCell(DataGridView.Rows[iCopyRow].Cells[3].Value.ToString(), out sIDA, out sIDB);
-                TextBox_Note01.Text = sIDA;
+                string sUpParts;
+                string sDownParts;
+                SplitCell(DataGridView.Rows[iCopyRow].Cells[3].Value.ToString(), out sUpParts, out sDownParts);
+                TextBox_Note01.Text = sUpParts;
             }
         }
         private void Copy3Down_ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -3018,10 +3018,10 @@ namespace ElviLio
             DataGridView DataGridView = DataGridView1;
             if (iCopyRow >= 0)
             {
-                string sIDA;
-                string sIDB;
-                SplitCell(DataGridView.Rows[iCopyRow].Cells[3].Value.ToString(), out sIDA, out sIDB);
-                TextBox_Note02.Text = sIDB;
+                string sUpParts;
+                string sDownParts;
+                SplitCell(DataGridView.Rows[iCopyRow].Cells[3].Value.ToString(), out sUpParts, out sDownParts);
+                TextBox_Note02.Text = sDownParts;
             }
         }
         //--------------------------------
@@ -3032,11 +3032,11 @@ namespace ElviLio
             DataGridView DataGridView = DataGridView1;
             if (iCopyRow >= 0)
             {
-                string sIDA;
-                string sIDB;
-                SplitCell(DataGridView.Rows[iCopyRow].Cells[4].Value.ToString(), out sIDA, out sIDB);
-                ComboBox_Credit01.Text = sIDA;
-                ComboBox_Credit02.Text = sIDB;
+                string sUpParts;
+                string sDownParts;
+                SplitCell(DataGridView.Rows[iCopyRow].Cells[4].Value.ToString(), out sUpParts, out sDownParts);
+                ComboBox_Credit01.Text = sUpParts;
+                ComboBox_Credit02.Text = sDownParts;
             }
         }
         private void Copy4Up_ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -3044,10 +3044,10 @@ namespace ElviLio
             DataGridView DataGridView = DataGridView1;
             if (iCopyRow >= 0)
             {
-                string sIDA;
-                string sIDB;
-                SplitCell(DataGridView.Rows[iCopyRow].Cells[4].Value.ToString(), out sIDA, out sIDB);
-                ComboBox_Credit01.Text = sIDA;
+                string sUpParts;
+                string sDownParts;
+                SplitCell(DataGridView.Rows[iCopyRow].Cells[4].Value.ToString(), out sUpParts, out sDownParts);
+                ComboBox_Credit01.Text = sUpParts;
             }
         }
         private void Copy4Down_ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -3055,10 +3055,10 @@ namespace ElviLio
             DataGridView DataGridView = DataGridView1;
             if (iCopyRow >= 0)
             {
-                string sIDA;
-                string sIDB;
-                SplitCell(DataGridView.Rows[iCopyRow].Cells[4].Value.ToString(), out sIDA, out sIDB);
-                ComboBox_Credit02.Text = sIDB;
+                string sUpParts;
+                string sDownParts;
+                SplitCell(DataGridView.Rows[iCopyRow].Cells[4].Value.ToString(), out sUpParts, out sDownParts);
+                ComboBox_Credit02.Text = sDownParts;
             }
         }
         //--------------------------------
@@ -3076,11 +3076,11 @@ namespace ElviLio
         private void DataGridView1_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             DataGridView DataGridView = DataGridView1;
-            int sRowNo = e.RowIndex;
-            string sDebit;
-            string sCredit;
+            int iClickedRow = e.RowIndex;
+            string sUpParts;
+            string sDownParts;
 
-            if (sRowNo >= 0)
+            if (iClickedRow >= 0)
             {
                 // A right double-click copies only the clicked column into the entry fields. A
                 // left double-click copies all fields and also selects the row for overwrite,
@@ -3094,46 +3094,46 @@ namespace ElviLio
                     {
                         case 0:
                             //入力の日付
-                            DateTimePicker01.Value = DateTime.Parse(DataGridView.Rows[sRowNo].Cells[0].Value.ToString());
+                            DateTimePicker01.Value = DateTime.Parse(DataGridView.Rows[iClickedRow].Cells[0].Value.ToString());
                             break;
                         case 1:
                             //入力の金額
-                            TextBox_Amount01.Text = DataGridView.Rows[sRowNo].Cells[1].Value.ToString();
+                            TextBox_Amount01.Text = DataGridView.Rows[iClickedRow].Cells[1].Value.ToString();
                             break;
                         case 2:
                             //入力の借方
-                            SplitCell(DataGridView.Rows[sRowNo].Cells[2].Value.ToString(), out sDebit, out sCredit);
-                            ComboBox_Debit01.Text = sDebit;
-                            ComboBox_Debit02.Text = sCredit;
+                            SplitCell(DataGridView.Rows[iClickedRow].Cells[2].Value.ToString(), out sUpParts, out sDownParts);
+                            ComboBox_Debit01.Text = sUpParts;
+                            ComboBox_Debit02.Text = sDownParts;
                             break;
                         case 3:
                             //入力の摘要
-                            SplitCell(DataGridView.Rows[sRowNo].Cells[3].Value.ToString(), out sDebit, out sCredit);
-                            TextBox_Note01.Text = sDebit;
-                            TextBox_Note02.Text = sCredit;
+                            SplitCell(DataGridView.Rows[iClickedRow].Cells[3].Value.ToString(), out sUpParts, out sDownParts);
+                            TextBox_Note01.Text = sUpParts;
+                            TextBox_Note02.Text = sDownParts;
                             break;
                         case 4:
                             //入力の貸方
-                            SplitCell(DataGridView.Rows[sRowNo].Cells[4].Value.ToString(), out sDebit, out sCredit);
-                            ComboBox_Credit01.Text = sDebit;
-                            ComboBox_Credit02.Text = sCredit;
+                            SplitCell(DataGridView.Rows[iClickedRow].Cells[4].Value.ToString(), out sUpParts, out sDownParts);
+                            ComboBox_Credit01.Text = sUpParts;
+                            ComboBox_Credit02.Text = sDownParts;
                             break;
                     }
                 }
                 else
                 {
                     //左の時は全項目を入力欄へコピー
-                    DateTimePicker01.Value = DateTime.Parse(DataGridView.Rows[sRowNo].Cells[0].Value.ToString());
-                    TextBox_Amount01.Text = DataGridView.Rows[sRowNo].Cells[1].Value.ToString();
-                    SplitCell(DataGridView.Rows[sRowNo].Cells[2].Value.ToString(), out sDebit, out sCredit);
-                    ComboBox_Debit01.Text = sDebit;
-                    ComboBox_Debit02.Text = sCredit;
-                    SplitCell(DataGridView.Rows[sRowNo].Cells[3].Value.ToString(), out sDebit, out sCredit);
-                    TextBox_Note01.Text = sDebit;
-                    TextBox_Note02.Text = sCredit;
-                    SplitCell(DataGridView.Rows[sRowNo].Cells[4].Value.ToString(), out sDebit, out sCredit);
-                    ComboBox_Credit01.Text = sDebit;
-                    ComboBox_Credit02.Text = sCredit;
+                    DateTimePicker01.Value = DateTime.Parse(DataGridView.Rows[iClickedRow].Cells[0].Value.ToString());
+                    TextBox_Amount01.Text = DataGridView.Rows[iClickedRow].Cells[1].Value.ToString();
+                    SplitCell(DataGridView.Rows[iClickedRow].Cells[2].Value.ToString(), out sUpParts, out sDownParts);
+                    ComboBox_Debit01.Text = sUpParts;
+                    ComboBox_Debit02.Text = sDownParts;
+                    SplitCell(DataGridView.Rows[iClickedRow].Cells[3].Value.ToString(), out sUpParts, out sDownParts);
+                    TextBox_Note01.Text = sUpParts;
+                    TextBox_Note02.Text = sDownParts;
+                    SplitCell(DataGridView.Rows[iClickedRow].Cells[4].Value.ToString(), out sUpParts, out sDownParts);
+                    ComboBox_Credit01.Text = sUpParts;
+                    ComboBox_Credit02.Text = sDownParts;
 
                     // Takes off the highlight from the row selected before.
                     int iRowNo;
@@ -3150,16 +3150,16 @@ namespace ElviLio
                     }
 
                     //AutoIDと行番号保存
-                    TextBox_AutoID.Text = DataGridView.Rows[sRowNo].Cells[6].Value.ToString();
-                    TextBox_Row.Text = sRowNo.ToString();
+                    TextBox_AutoID.Text = DataGridView.Rows[iClickedRow].Cells[6].Value.ToString();
+                    TextBox_Row.Text = iClickedRow.ToString();
 
                     //選択行の着色
-                    if (sRowNo < DataGridView.RowCount)
+                    if (iClickedRow < DataGridView.RowCount)
                     {
                         for (int iColomunNo = 0; iColomunNo < DataGridView.ColumnCount; iColomunNo++)
                         {
-                            DataGridView.Rows[sRowNo].Cells[iColomunNo].Style.BackColor = Color.Violet;
-                            DataGridView.Rows[sRowNo].Cells[iColomunNo].Style.SelectionBackColor = Color.Violet;
+                            DataGridView.Rows[iClickedRow].Cells[iColomunNo].Style.BackColor = Color.Violet;
+                            DataGridView.Rows[iClickedRow].Cells[iColomunNo].Style.SelectionBackColor = Color.Violet;
                         }
                     }
                 }

@@ -385,7 +385,7 @@ namespace RenreTix
                 if (sUpdateWord.StartsWith("delete", StringComparison.Ordinal))
                 {   // 実行コマンドが delete の場合、削除データ保持用にselect文を実行してデータをログに書き込んでおく。
                     string sData = "";
-                    bool iWork = iLogWrite;
+                    bool iLogWriteBefore = iLogWrite;
                     iLogWrite = true;
                     // This overwrites sSelectWord, which keeps this value after the call. Every
                     // "delete" in the text is replaced, not just the first.
@@ -393,7 +393,7 @@ namespace RenreTix
                     // The separator arguments are in column, row order, so columns are joined with
                     // ";" and rows with ",".
                     DataGetString(sWho + "(delete)", ";", ",", ref sData, ref sError);
-                    iLogWrite = iWork;
+                    iLogWrite = iLogWriteBefore;
                     if (sError != "")
                     {
                         sError = "Error(DataPut) " + sUseDB + "; UpdateWord=" + sUpdateWord.Replace("delete", "select * ") + "; Who=" + sWho + "(delete)";

@@ -815,14 +815,12 @@ namespace ElviLio
                             }
                             //２段組分離した値を１段化
                             string sGetValue;
-                            // Values are reused here: sDebit1 and sDebit2 now hold the joined note
-                            // and the joined credit rather than debit parts. Column 5 is left
-                            // empty, and column 6 gets the AutoID.
+                            // Column 5 is left empty, and column 6 gets the AutoID.
                             JoinText(out sGetValue, sDebit1, sDebit2);
-                            JoinText(out sDebit1, sNote1, sNote2);
-                            JoinText(out sDebit2, sCredit1, sCredit2);
+                            JoinText(out sNote1, sNote1, sNote2);
+                            JoinText(out sCredit1, sCredit1, sCredit2);
 
-                            DataGridView.Rows.Add(sDate, iAmount, sGetValue, sDebit1, sDebit2, "", DBdataset[i, 8]);
+                            DataGridView.Rows.Add(sDate, iAmount, sGetValue, sNote1, sCredit1, "", DBdataset[i, 8]);
                         }
                     }
                 }

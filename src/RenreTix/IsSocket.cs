@@ -130,9 +130,9 @@ namespace RenreTix
                     MemoryStream memoryStream = new MemoryStream();
                     byte[] bBuffer = new byte[1024];
                     int iRead = 0;
-                    // tStart is set once and never reset, so iWaitTimeMiriSec limits the whole receive,
-                    // not the gap between chunks. A reply that trickles in for longer than the
-                    // limit is cut off.
+                    // tStart is set once and never reset, so iWaitTimeMiriSec limits the whole
+                    // receive, not the gap between chunks. A reply that trickles in for longer
+                    // than the limit is cut off.
                     DateTime tStart = DateTime.Now;
                     while( true ) {
                         // This loop polls DataAvailable without sleeping, so it keeps a core busy
